@@ -1,0 +1,73 @@
+namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
+  using System;
+  using System.Runtime.InteropServices;
+  using App.Calibration;
+  
+  /// <summary>
+  /// Search-view variant; cqa is the derived pointer, and the upcast one is kept by the base class.
+  /// </summary>
+  public class ISearchParameterViewProxy : ISearchParameterProxy {
+    private HandleRef cqa;
+    
+    internal ISearchParameterViewProxy(global::System.IntPtr cPtr, bool cMemoryOwn) : base(BrasatecNativeBindings.CSharp_ISearchParameterViewProxy_SWIGUpcast(cPtr), cMemoryOwn) {
+      cqa = new HandleRef(this, cPtr);
+    }
+    
+    internal static HandleRef GetHandle(ISearchParameterViewProxy obj) {
+      return (obj == null) ? new HandleRef(null, global::System.IntPtr.Zero) : obj.cqa;
+    }
+    
+    ~ISearchParameterViewProxy() {
+      Dispose();
+    }
+    
+    /// <summary>
+    /// Same order as the other variants: free the derived object if owned, clear cqa, then run the
+    /// base Dispose.
+    /// </summary>
+    public override void Dispose() {
+      lock(this) {
+        if(cqa.Handle != global::System.IntPtr.Zero) {
+          if (swigCMemOwn) {
+            swigCMemOwn = false;
+            BrasatecNativeBindings.CSharp_delete_ISearchParameterViewProxy(cqa);
+          }
+          cqa = new HandleRef(null, global::System.IntPtr.Zero);
+        }
+        global::System.GC.SuppressFinalize(this);
+        base.Dispose();
+      }
+    }
+    
+    public override bool Equals(object obj) {
+      
+      ISearchParameterViewProxy o = obj as ISearchParameterViewProxy;
+      if (o == null)
+      {
+        return false;
+      }
+      else
+      {
+      	return this.cqa.Handle == ((ISearchParameterViewProxy)o).cqa.Handle;
+      }
+    }
+
+    public override int GetHashCode() {
+      return (int)cqa.Handle.ToInt64();
+    }
+    
+    public virtual SearchViewProxy getSearchView() {
+      // An unknown native value becomes an unnamed SearchViewProxy value instead of an error.
+      int ret = BrasatecNativeBindings.CSharp_ISearchParameterViewProxy_getSearchView(cqa);
+      if (BrasatecNativeBindings.PendingExceptionState.HasPendingException) throw BrasatecNativeBindings.PendingExceptionState.TakePendingException();
+      return (SearchViewProxy)ret;
+    }
+    
+    public virtual void setSearchView(SearchViewProxy searchView) {
+      // Rejection by the driver surfaces only as the pending exception thrown on the next line.
+      BrasatecNativeBindings.CSharp_ISearchParameterViewProxy_setSearchView(cqa, (int)searchView);
+      if (BrasatecNativeBindings.PendingExceptionState.HasPendingException) throw BrasatecNativeBindings.PendingExceptionState.TakePendingException();
+    }
+    
+  }
+}

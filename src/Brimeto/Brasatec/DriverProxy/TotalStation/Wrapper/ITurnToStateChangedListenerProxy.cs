@@ -1,0 +1,115 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Collections.Generic;
+using App.Calibration;
+
+namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
+public partial class ITurnToStateChangedListenerProxy : IDisposable {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+  private GCHandle swigGCHandle;
+
+  internal ITurnToStateChangedListenerProxy(IntPtr cPtr, bool cMemoryOwn) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  internal static HandleRef GetHandleRef(ITurnToStateChangedListenerProxy obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  ~ITurnToStateChangedListenerProxy() {
+    Dispose();
+  }
+
+  /// <summary>
+  /// Only an owning proxy deletes the native listener and drops its callback table entry, so
+  /// non-owning wrappers leave callbacks live.
+  /// </summary>
+  public virtual void Dispose() {
+    lock(this) {
+      if (swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          BrasatecNativeBindings.CSharp_delete_ITurnToStateChangedListenerProxy(swigCPtr);
+          // Without removal the static table would keep a stale handle keyed by a pointer that
+          // native code may reuse.
+          swigDirectorDisconnect();
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+      System.GC.SuppressFinalize(this);
+    }
+  }
+
+  public override bool Equals(object obj) {
+    bool equal = false;
+    if (obj is ITurnToStateChangedListenerProxy)
+      equal = (((ITurnToStateChangedListenerProxy)obj).swigCPtr.Handle == this.swigCPtr.Handle);
+    return equal;
+  }
+
+  public override int GetHashCode() {
+    return (int)swigCPtr.Handle.ToInt64();
+  }
+
+  /// <summary>
+  /// Calling the base implementation goes to the native method; subclasses override this to receive
+  /// events.
+  /// </summary>
+  public virtual void turnToStateChanged(TurnToStateChangedEventProxy turnToStateChangedEvent) {
+    BrasatecNativeBindings.CSharp_ITurnToStateChangedListenerProxy_turnToStateChanged(swigCPtr, TurnToStateChangedEventProxy.GetNativeHandle(turnToStateChangedEvent));
+    if (BrasatecNativeBindings.PendingExceptionState.HasPendingException) throw BrasatecNativeBindings.PendingExceptionState.TakePendingException();
+  }
+
+  public ITurnToStateChangedListenerProxy() : this(BrasatecNativeBindings.CSharp_new_ITurnToStateChangedListenerProxy(), true) {
+    if (BrasatecNativeBindings.PendingExceptionState.HasPendingException) throw BrasatecNativeBindings.PendingExceptionState.TakePendingException();
+    // Runs only after the native object exists, since the table key is the native pointer.
+    SwigDirectorConnect();
+  }
+
+  public delegate void StateChangedCallback(IntPtr jarg1, IntPtr jarg2);
+
+  private void SwigDirectorConnect() {
+    // The handle is weak so the table does not keep the listener alive; a listener collected while
+    // native code still calls it leaves a null target.
+    swigGCHandle = GCHandle.Alloc(this, GCHandleType.Weak);
+    // Only subclasses that override turnToStateChanged are registered, so a plain listener gets no
+    // managed dispatch.
+    if (SwigDerivedClassHasMethod("turnToStateChanged", swigMethodTypes0)) {
+      lock(SwigGCHandleTable) {
+        SwigGCHandleTable.Add(swigCPtr.Handle, swigGCHandle);
+      }
+    }
+    BrasatecNativeBindings.CSharp_ITurnToStateChangedListenerProxy_director_connect(swigCPtr, swigDelegate0);
+  }
+
+  private void swigDirectorDisconnect() {
+    lock(SwigGCHandleTable) {
+      SwigGCHandleTable.Remove(swigCPtr.Handle);
+    }
+  }
+
+  /// <summary>
+  /// Native code calls this with the pointer it knows; an unregistered pointer makes the lookup
+  /// throw KeyNotFoundException.
+  /// </summary>
+  private static void SwigDirectorturnToStateChanged(IntPtr jself, IntPtr turnToStateChangedEvent) {
+    GCHandle gch;
+    lock(SwigGCHandleTable) {
+       gch = (GCHandle) SwigGCHandleTable[jself];
+       ((ITurnToStateChangedListenerProxy)gch.Target).turnToStateChanged(new TurnToStateChangedEventProxy(turnToStateChangedEvent, false));
+    }
+  }
+
+  /// <summary>
+  /// Kept static so the delegate handed to native code is never collected while native code holds
+  /// it.
+  /// </summary>
+  private static ITurnToStateChangedListenerProxy.StateChangedCallback swigDelegate0 = new ITurnToStateChangedListenerProxy.StateChangedCallback(SwigDirectorturnToStateChanged);
+
+  private static Type[] swigMethodTypes0 = new Type[] { typeof(TurnToStateChangedEventProxy) };
+  private static Dictionary<IntPtr, GCHandle> SwigGCHandleTable = new Dictionary<IntPtr, GCHandle>();
+}
+
+}
