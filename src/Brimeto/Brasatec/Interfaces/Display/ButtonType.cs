@@ -1,0 +1,10 @@
+namespace Brimeto.Brasatec.Interfaces.Display
+{
+    public enum ButtonType
+    {
+        Twist,
+        Down,
+        Side,
+        Up
+    }
+}

@@ -1,0 +1,10 @@
+namespace Brimeto.Brasatec.Interfaces.Joystick
+{
+    public enum TurningState
+    {
+        Starting,
+        Turning,
+        Stopping,
+        NotTurning
+    }
+}

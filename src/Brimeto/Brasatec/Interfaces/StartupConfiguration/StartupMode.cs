@@ -1,0 +1,10 @@
+namespace Brimeto.Brasatec.Interfaces.StartupConfiguration
+{
+    public enum StartupMode
+    {
+        PowerOsOffDeviceOff,
+        PowerOsOff,
+        Default,
+        PowerOsOnDeviceOff
+    }
+}

@@ -1,0 +1,10 @@
+namespace Brimeto.Brasatec.Interfaces.StatusLight
+{
+    public enum StatusLightType
+    {
+        Red,
+        Green,
+        Blue,
+        Yellow
+    }
+}

@@ -1,0 +1,8 @@
+namespace Brimeto.Brasatec.Interfaces.TotalStation.Observations
+{
+    public enum MeasurementParameterType
+    {
+        DistancePrecision,
+        Mode
+    }
+}

@@ -1,0 +1,9 @@
+namespace Brimeto.Brasatec.Interfaces.TotalStation.Observations
+{
+    public enum MeasurementState
+    {
+        Measuring,
+        NotMeasuring,
+        Cancelling
+    }
+}

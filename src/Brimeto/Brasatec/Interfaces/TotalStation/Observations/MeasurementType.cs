@@ -1,0 +1,8 @@
+namespace Brimeto.Brasatec.Interfaces.TotalStation.Observations
+{
+    public enum MeasurementType
+    {
+        Angles,
+        AnglesAndDistance
+    }
+}

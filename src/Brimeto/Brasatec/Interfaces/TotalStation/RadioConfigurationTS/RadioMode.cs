@@ -1,0 +1,8 @@
+namespace Brimeto.Brasatec.Interfaces.TotalStation.RadioConfigurationTS
+{
+    public enum RadioMode
+    {
+        Single,
+        Base
+    }
+}

@@ -1,0 +1,9 @@
+namespace Brimeto.Brasatec.Interfaces.TotalStation.Search
+{
+    public enum SearchMode
+    {
+        CoarseAndFine,
+        TargetByTarget,
+        Download
+    }
+}

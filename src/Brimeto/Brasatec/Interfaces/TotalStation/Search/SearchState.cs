@@ -1,0 +1,8 @@
+namespace Brimeto.Brasatec.Interfaces.TotalStation.Search
+{
+    public enum SearchState
+    {
+        Searching,
+        NotSearching
+    }
+}

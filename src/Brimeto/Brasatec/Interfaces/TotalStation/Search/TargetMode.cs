@@ -1,0 +1,9 @@
+namespace Brimeto.Brasatec.Interfaces.TotalStation.Search
+{
+    public enum TargetMode
+    {
+        CatsEye,
+        Foil,
+        Prism
+    }
+}
