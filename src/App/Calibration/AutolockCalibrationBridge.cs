@@ -19,9 +19,19 @@ namespace App.Calibration
         private readonly IAutolockCalibrationProxy mCalibrationProxy;
         private List<ICalibrationStep> mSteps;
         private ICalibrationStepVector mStepProxies;
-        private readonly CalibrationStepMapper mStepMap = new CalibrationStepMapper();
+        private readonly CalibrationStepMapper mStepMap;
         private readonly ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>
             mCalibrationStepChangedEventBridge;
+
+        public AutolockCalibrationBridge(ProxySensor proxySensor, IAutolockCalibrationProxy wrappedObject)
+        {
+            mCalibrationProxy = wrappedObject;
+            mStepMap = new CalibrationStepMapper(proxySensor);
+            mCalibrationStepChangedEventBridge =
+                new ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>(
+                    new CalibrationStepChangedListener(), mCalibrationProxy.addCalibrationStepChangedListener,
+                    mCalibrationProxy.removeCalibrationStepChangedListener, mCalibrationProxy.removeAllCalibrationStepChangedListener);
+        }
 
         public override event EventHandler<CalibrationStepChangedEventArgs> CalibrationStepChanged
         {

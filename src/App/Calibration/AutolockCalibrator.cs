@@ -22,6 +22,12 @@ namespace App.Calibration
 
         private readonly CalibrationStepMapper _stepMapper;
 
+        public AutolockCalibrator(ProxySensor proxySensor, IAutolockAutomaticCalibrationProxy wrappedObject)
+        {
+            _brasatecAutolockCalibration = wrappedObject;
+            _stepMapper = new CalibrationStepMapper(proxySensor);
+        }
+
         private List<ICalibrationStep> _steps;
 
         /// <summary>

@@ -2,6 +2,7 @@ using Brimeto.Brasatec.DriverCommon;
 using Brimeto.Brasatec.DriverProxy.Common.Bridge;
 using Brimeto.Brasatec.DriverProxy.Common.Bridge.Features.Calibration;
 using Brimeto.Brasatec.DriverProxy.Common.Wrapper;
+using Brimeto.Brasatec.DriverProxy.TotalStation.Bridge;
 using Brimeto.Brasatec.Interfaces.Calibration;
 
 namespace App.Calibration

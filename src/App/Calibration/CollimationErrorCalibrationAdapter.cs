@@ -21,6 +21,16 @@ namespace App.Calibration
         private readonly ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener> stepChangedListeners;
         private List<ICalibrationStep> steps;
         private ICalibrationStepVector stepVector;
+
+        public CollimationErrorCalibrationAdapter(ProxySensor proxySensor, ICollimationErrorCalibrationProxy wrappedObject)
+        {
+            proxy = wrappedObject;
+            stepMapper = new CalibrationStepMapper(proxySensor);
+            stepChangedListeners = new ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>(
+                new CalibrationStepChangedListener(), proxy.addCalibrationStepChangedListener,
+                proxy.removeCalibrationStepChangedListener, proxy.removeAllCalibrationStepChangedListener);
+        }
+
         /// <summary>
         /// Built on the first read and cached for the adapter's lifetime. Later reads return the
         /// same list without asking the proxy again, so a change in the instrument's step set is

@@ -33,6 +33,9 @@ protected override void Fill() {
   Add(Brimeto.Brasatec.Interfaces.TotalStation.InterfaceTypeTotalStation.Face, Brimeto.Brasatec.DriverProxy.Common.Wrapper.BrasatecInterfaceTypeProxy.Face);
   Add(Brimeto.Brasatec.Interfaces.TotalStation.InterfaceTypeTotalStation.CorrectionValues, Brimeto.Brasatec.DriverProxy.Common.Wrapper.BrasatecInterfaceTypeProxy.CorrectionValues);
   Add(Brimeto.Brasatec.Interfaces.InterfaceType.StartupConfiguration, Brimeto.Brasatec.DriverProxy.Common.Wrapper.BrasatecInterfaceTypeProxy.StartupConfiguration);
+  Add(Brimeto.Brasatec.Interfaces.TotalStation.InterfaceTypeTotalStation.Pressure, Brimeto.Brasatec.DriverProxy.Common.Wrapper.BrasatecInterfaceTypeProxy.PRESSURE);
+  Add(Brimeto.Brasatec.Interfaces.TotalStation.InterfaceTypeTotalStation.PpmCorrectionParameter, Brimeto.Brasatec.DriverProxy.Common.Wrapper.BrasatecInterfaceTypeProxy.WEATHERCORRECTION);
+  Add(Brimeto.Brasatec.Interfaces.TotalStation.InterfaceTypeTotalStation.TiltCompensator, Brimeto.Brasatec.DriverProxy.Common.Wrapper.BrasatecInterfaceTypeProxy.TILTCOMPENSATOR);
 }
 /// <summary>
 /// One shared map for the app, built when the class is first used; Fill is expected to run from the

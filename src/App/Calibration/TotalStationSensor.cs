@@ -214,7 +214,7 @@ namespace App.Calibration
             }
             if (typeof(T) == typeof(IBrasatecDisplayBeta))
             {
-                brasatecInterface = new DisplayAdapter(this, _sensorProxy.getInterface(BrasatecInterfaceTypeProxy.DISPLAY));
+                brasatecInterface = new BrasatecDisplayAdapter(this, _sensorProxy.getInterface(BrasatecInterfaceTypeProxy.DISPLAY));
                 _interfaceDictionary.Add(typeof(IBrasatecDisplayBeta), brasatecInterface);
                 return (T)brasatecInterface;
             }

@@ -34,6 +34,17 @@ namespace App.Calibration
         /// </summary>
         private ICalibrationStepVector _proxySteps;
 
+        public TrunnionAxisCalibration(ProxySensor proxySensor, ITrunnionAxisErrorCalibrationProxy wrappedObject)
+        {
+            _trunnionAxisErrorCalibrationProxy = wrappedObject;
+            _mapper = new CalibrationStepMapper(proxySensor);
+            _onCalibrationStepChangedListener =
+                new ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>(
+                    new CalibrationStepChangedListener(), _trunnionAxisErrorCalibrationProxy.addCalibrationStepChangedListener,
+                    _trunnionAxisErrorCalibrationProxy.removeCalibrationStepChangedListener,
+                    _trunnionAxisErrorCalibrationProxy.removeAllCalibrationStepChangedListener);
+        }
+
         public sealed override IEnumerable<ICalibrationStep> Steps
         {
             get

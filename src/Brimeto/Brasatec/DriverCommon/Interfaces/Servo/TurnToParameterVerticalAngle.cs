@@ -1,0 +1,61 @@
+using System;
+using Brimeto.Brasatec.Interfaces.Servo;
+
+namespace Brimeto.Brasatec.DriverCommon.Interfaces.Servo
+{
+    /// <summary>
+    /// Turn to a vertical angle.
+    /// </summary>
+    public abstract class TurnToParameterVerticalAngle : ITurnToParameter
+    {
+        private double verticalAngle;
+
+        /// <summary>
+        /// Takes the vertical angle ranges of face 1 and face 2.
+        /// </summary>
+        protected TurnToParameterVerticalAngle(double verticalAngleFace1Minimum, double verticalAngleFace1Maximum, double verticalAngleFace2Minimum, double verticalAngleFace2Maximum)
+        {
+            this.VerticalAngleFace1Minimum = verticalAngleFace1Minimum;
+            this.VerticalAngleFace1Maximum = verticalAngleFace1Maximum;
+            this.VerticalAngleFace2Minimum = verticalAngleFace2Minimum;
+            this.VerticalAngleFace2Maximum = verticalAngleFace2Maximum;
+        }
+
+        public double VerticalAngleFace1Minimum { get; private set; }
+
+        public double VerticalAngleFace1Maximum { get; private set; }
+
+        public double VerticalAngleFace2Minimum { get; private set; }
+
+        public double VerticalAngleFace2Maximum { get; private set; }
+
+        /// <summary>
+        /// Gets or sets the vertical angle to turn to.
+        /// </summary>
+        public virtual double VerticalAngle
+        {
+            get
+            {
+                return this.verticalAngle;
+            }
+
+            set
+            {
+                this.CheckVerticalAngle(value);
+                this.verticalAngle = value;
+            }
+        }
+
+        /// <summary>
+        /// Throws when the vertical angle is in neither face's range.
+        /// </summary>
+        private void CheckVerticalAngle(double verticalAngle)
+        {
+            if ((verticalAngle < this.VerticalAngleFace1Minimum || verticalAngle > this.VerticalAngleFace1Maximum)
+                && (verticalAngle < this.VerticalAngleFace2Minimum || verticalAngle > this.VerticalAngleFace2Maximum))
+            {
+                throw new ArgumentOutOfRangeException("value");
+            }
+        }
+    }
+}

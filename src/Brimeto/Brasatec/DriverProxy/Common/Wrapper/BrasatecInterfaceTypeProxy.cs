@@ -1,0 +1,60 @@
+namespace Brimeto.Brasatec.DriverProxy.Common.Wrapper
+{
+    /// <summary>
+    /// Native identifiers of the instrument interfaces; the Pascal-case names are aliases of the
+    /// native names that the interface type map pairs with capabilities.
+    /// </summary>
+    public enum BrasatecInterfaceTypeProxy
+    {
+        IDLE_ANGLES,
+        FACE,
+        JOYSTICK,
+        MEAS,
+        SEARCH,
+        SEARCH_MULTI,
+        SERVO,
+        SERVO_FOCUS,
+        TARGETS,
+        TRACKING,
+        TRACK_LIGHT,
+        TILT,
+        INFO,
+        WEATHERCORRECTION,
+        PRESSURE,
+        TILTCOMPENSATOR,
+        RETICLE,
+        TARGET_AIMING,
+        STARTUP,
+        CALIBRATION,
+        CORRECTIONS,
+        RADIOCONFIGURATION,
+        VISION,
+        SCANNER,
+        DISPLAY,
+        STATUSLIGHT,
+        LASERPLUMMET,
+        HORIZONTALANGLEADJUSTMENT,
+        COMMUNICATION_QUALITY,
+        IdleAngles = IDLE_ANGLES,
+        Face = FACE,
+        Search = SEARCH,
+        MultiTargetSearch = SEARCH_MULTI,
+        ServoFocus = SERVO_FOCUS,
+        Target = TARGETS,
+        Tracking = TRACKING,
+        TrackLight = TRACK_LIGHT,
+        Measurement = MEAS,
+        Reticle = RETICLE,
+        TargetAim = TARGET_AIMING,
+        StartupConfiguration = STARTUP,
+        CorrectionValues = CORRECTIONS,
+        RadioConfigurationTS = RADIOCONFIGURATION,
+        Vision = VISION,
+        Scanner = SCANNER,
+        Display = DISPLAY,
+        StatusLight = STATUSLIGHT,
+        LaserPlummet = LASERPLUMMET,
+        HorizontalAngleAdjustment = HORIZONTALANGLEADJUSTMENT,
+        CommunicationQuality = COMMUNICATION_QUALITY
+    }
+}

@@ -1,0 +1,161 @@
+using System;
+using System.Runtime.InteropServices;
+using App.Calibration;
+
+namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper
+{
+
+    /// <summary>
+    /// Managed side of a native link-quality listener. A subclass that overrides linkQuality
+    /// receives notifications raised in native code.
+    /// </summary>
+    public class ILinkQualityListenerProxy : IDisposable {
+	  private HandleRef swigCPtr;
+	  protected bool swigCMemOwn;
+  
+	  internal ILinkQualityListenerProxy ( IntPtr cPtr, bool cMemoryOwn)
+	  {
+		swigCMemOwn = cMemoryOwn;
+		swigCPtr = new HandleRef ( this, cPtr );
+	  }
+  
+	  internal static HandleRef GetHandleRef ( ILinkQualityListenerProxy obj )
+	  {
+		return ( obj == null ) ? new HandleRef ( null, IntPtr.Zero) : obj.swigCPtr;
+	  }
+  
+	  ~ILinkQualityListenerProxy()
+	  {
+		Dispose();
+	  }
+  
+	  public virtual void Dispose()
+	  {
+		lock ( this )
+		{
+		  if ( swigCPtr.Handle != IntPtr.Zero )
+		  {
+			if ( swigCMemOwn )
+			{
+			  swigCMemOwn = false;
+			  // The native object is deleted before the director entry is removed. Both calls
+			  // still read the handle, so they must run before it is cleared below.
+			  BrasatecNativeBindings.CSharp_delete_ILinkQualityListenerProxy( swigCPtr );
+			  SwigDirectorDisconnect();
+			}
+			swigCPtr = new HandleRef ( null, IntPtr.Zero );
+		  }
+		  GC.SuppressFinalize( this );
+		}
+	  }
+  
+	  public override bool Equals (object obj) {
+		ILinkQualityListenerProxy other = obj as ILinkQualityListenerProxy;
+		if (other == null) return false;
+		// Equality compares only the native address. Two wrappers around the same native object
+		// are equal, and every disposed wrapper equals every other disposed wrapper, since each
+		// holds zero.
+		return other.swigCPtr.Handle.ToInt64() == swigCPtr.Handle.ToInt64();
+	  }
+  
+	  public override int GetHashCode () {
+		// On 64-bit the address is truncated to its low 32 bits, so distinct objects can share a
+		// hash code.
+		return (int) swigCPtr.Handle.ToInt64();
+	  }
+  
+	  public virtual void linkQuality(LinkQualityEventProxy linkQualityChangedEvent) {
+		BrasatecNativeBindings.CSharp_ILinkQualityListenerProxy_linkQuality(swigCPtr, LinkQualityEventProxy.GetCPtr(linkQualityChangedEvent));
+		if (BrasatecNativeBindings.PendingExceptionState.HasPendingException) throw BrasatecNativeBindings.PendingExceptionState.TakePendingException();
+	  }
+  
+	  /// <summary>
+	  /// Connecting the director needs the native pointer, so it runs only after construction
+	  /// succeeds and a pending native exception has been rethrown.
+	  /// </summary>
+	  public ILinkQualityListenerProxy() : this(BrasatecNativeBindings.CSharp_new_ILinkQualityListenerProxy(), true) {
+		if (BrasatecNativeBindings.PendingExceptionState.HasPendingException) throw BrasatecNativeBindings.PendingExceptionState.TakePendingException();
+		SwigDirectorConnect();
+	  }
+  
+    public delegate void SwigDelegateILinkQualityListenerProxy_0(IntPtr c_this, IntPtr linkQualityChangedEvent);
+    /// <summary>
+    /// Kept in a static field so the delegate handed to native code is never collected while native
+    /// code can still call it.
+    /// </summary>
+    private static SwigDelegateILinkQualityListenerProxy_0 swigDelegate0 = new SwigDelegateILinkQualityListenerProxy_0(SwigDirectorlinkQuality);
+    private static Type[] swigMethodTypes0 = new Type[] { typeof(LinkQualityEventProxy) };
+    private static System.Collections.Generic.Dictionary<IntPtr, System.Runtime.InteropServices.GCHandle> swigDelegates = new System.Collections.Generic.Dictionary<IntPtr, System.Runtime.InteropServices.GCHandle>();
+    private System.Runtime.InteropServices.GCHandle swigGCHandle;
+
+    private void SwigDirectorConnect() {
+      System.Collections.Generic.Dictionary<IntPtr, System.Runtime.InteropServices.GCHandle> delegates = swigDelegates;
+      // The GCHandle keeps this object alive as long as native code may call back into it.
+      swigGCHandle = System.Runtime.InteropServices.GCHandle.Alloc(this);
+      // Only a subclass whose linkQuality override is found by reflection is registered. A plain
+      // instance never enters the table.
+      if (swigDerivedReferenceTypeExists("linkQuality", swigMethodTypes0))
+      {
+        lock(delegates)
+        {
+          swigDelegates.Add(swigCPtr.Handle, swigGCHandle);
+        }
+      }
+      BrasatecNativeBindings.CSharp_ILinkQualityListenerProxy_director_connect(swigCPtr,  swigDelegate0);
+    }
+    private void SwigDirectorDisconnect() {
+      System.Collections.Generic.Dictionary<IntPtr, System.Runtime.InteropServices.GCHandle> delegates = swigDelegates;
+      lock(delegates)
+      {
+        swigDelegates.Remove(swigCPtr.Handle);
+      }
+    }
+
+    private bool swigDerivedReferenceTypeExists(string methodName, Type[] methodTypes) {
+      System.Reflection.MethodInfo methodInfo = null;
+      System.Reflection.MethodInfo[] methods =
+        this.GetType().GetMethods(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
+      for (int i = 0; i < methods.Length; i++) {
+        System.Reflection.MethodInfo mi = methods[i];
+        if (mi.Name != methodName)
+          continue;
+        System.Reflection.ParameterInfo[] parameterInfos = mi.GetParameters();
+        if (parameterInfos != null && parameterInfos.Length == methodTypes.Length) {
+          bool parametersMatch = true;
+          for (int j = 0; j < parameterInfos.Length; j++) {
+            if (parameterInfos[j].ParameterType != methodTypes[j]) {
+              parametersMatch = false;
+              break;
+            }
+          }
+          if (parametersMatch) {
+            methodInfo = mi;
+            break;
+          }
+        }
+      }
+      if (methodInfo != null)
+      {
+        // The matching method's declaring type must be this class or a subclass of it.
+        return typeof(ILinkQualityListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+      }
+      return false;
+    }
+
+    private static void SwigDirectorlinkQuality(IntPtr cPtr, IntPtr linkQualityChangedEvent) {
+      System.Runtime.InteropServices.GCHandle gch;
+      System.Collections.Generic.Dictionary<IntPtr, System.Runtime.InteropServices.GCHandle> delegates = swigDelegates;
+      lock(delegates)
+      {
+        // Throws KeyNotFoundException if the native object calls back for an instance that was
+        // never registered or has already been disconnected. The override runs while the lock is
+        // held, so a callback that disposes a listener on the same thread re-enters the lock
+        // without blocking.
+        gch = delegates[cPtr];
+        ((ILinkQualityListenerProxy)gch.Target).linkQuality(new LinkQualityEventProxy(linkQualityChangedEvent, false));
+      }
+    }
+  
+	}
+
+}

@@ -1,0 +1,9 @@
+namespace Brimeto.Brasatec.Interfaces.Calibration
+{
+    /// <summary>
+    /// A parameter handed to a calibration run.
+    /// </summary>
+    public interface ICalibrationParameter
+    {
+    }
+}

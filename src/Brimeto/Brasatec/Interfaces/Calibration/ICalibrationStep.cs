@@ -1,0 +1,9 @@
+namespace Brimeto.Brasatec.Interfaces.Calibration
+{
+    /// <summary>
+    /// A step of a calibration procedure.
+    /// </summary>
+    public interface ICalibrationStep
+    {
+    }
+}

@@ -1,0 +1,18 @@
+namespace Brimeto.Brasatec.Interfaces.Display
+{
+    /// <summary>
+    /// A pixel position on the display.
+    /// </summary>
+    public struct Point
+    {
+        public Point(int x, int y)
+        {
+            this.X = x;
+            this.Y = y;
+        }
+
+        public int X { get; private set; }
+
+        public int Y { get; private set; }
+    }
+}
