@@ -98,6 +98,13 @@ struct Event : Obj {
 struct IntVec : Obj { std::vector<int> v; };
 struct PtrVec : Obj { std::vector<void*> v; };
 
+// SphericalAnglesProxy (Common library entry points new/get/delete): horizontal and vertical angle.
+struct Angles : Obj {
+    double hz = 0.0, v = 0.0;
+    Angles() = default;
+    Angles(double h, double vv) : hz(h), v(vv) {}
+};
+
 // ---- sensor / interfaces ---------------------------------------------------------------------
 struct Sensor;
 // The object CSharp_ISensorProxy_getInterface returns; it is also the feature object the

@@ -26,6 +26,10 @@ namespace App.Calibration
         {
             _brasatecAutolockCalibration = wrappedObject;
             _stepMapper = new CalibrationStepMapper(proxySensor);
+            _calibrationStepChanged = new ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>(
+                new CalibrationStepChangedListener(), _brasatecAutolockCalibration.addCalibrationStepChangedListener,
+                _brasatecAutolockCalibration.removeCalibrationStepChangedListener,
+                _brasatecAutolockCalibration.removeAllCalibrationStepChangedListener);
         }
 
         private List<ICalibrationStep> _steps;

@@ -3,7 +3,6 @@ using Brimeto.Brasatec;
 using Brimeto.Brasatec.DriverCommon;
 using Brimeto.Brasatec.Interfaces.TotalStation;
 using Brimeto.Brasatec.Interfaces.TotalStation.Search;
-using Brimeto.Brasatec.DriverCommon.Core.Helper;
 using Brimeto.Brasatec.DriverProxy.Common.Bridge;
 using Brimeto.Brasatec.DriverProxy.Common.Wrapper;
 using Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper;

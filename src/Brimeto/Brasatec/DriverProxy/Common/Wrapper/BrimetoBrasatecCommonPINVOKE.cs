@@ -107,5 +107,17 @@ namespace Brimeto.Brasatec.DriverProxy.Common.Wrapper
 
         [DllImport(LibraryName, EntryPoint="CSharp_delete_BrasatecExceptionProxy")]
         public static extern void CSharp_delete_BrasatecExceptionProxy(HandleRef jarg1);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_new_SphericalAnglesProxy")]
+        public static extern IntPtr CSharp_new_SphericalAnglesProxy(double jarg1, double jarg2);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_delete_SphericalAnglesProxy")]
+        public static extern void CSharp_delete_SphericalAnglesProxy(HandleRef jarg1);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_SphericalAnglesProxy_getHorizontalAngle")]
+        public static extern double CSharp_SphericalAnglesProxy_getHorizontalAngle(HandleRef jarg1);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_SphericalAnglesProxy_getVerticalAngle")]
+        public static extern double CSharp_SphericalAnglesProxy_getVerticalAngle(HandleRef jarg1);
     }
 }

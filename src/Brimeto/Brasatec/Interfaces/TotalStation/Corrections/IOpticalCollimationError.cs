@@ -1,0 +1,18 @@
+namespace Brimeto.Brasatec.Interfaces.TotalStation.Corrections
+{
+    /// <summary>
+    /// Collimation error of the telescope optics.
+    /// </summary>
+    public interface IOpticalCollimationError
+    {
+        /// <summary>
+        /// Gets the horizontal angle of the error.
+        /// </summary>
+        double HorizontalAngle { get; }
+
+        /// <summary>
+        /// Gets the vertical angle of the error.
+        /// </summary>
+        double VerticalAngle { get; }
+    }
+}
