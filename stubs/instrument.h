@@ -113,6 +113,7 @@ struct Feature : Obj {
     int type = 0;
     Sensor* sensor = nullptr;
     std::map<std::string, void*> objs;   // per-feature objects (parameters, settings) owned by it
+    ~Feature() override { for (auto& kv : objs) del(kv.second); }
 };
 struct Sensor : Obj {
     Feature* ifaces[IT_COUNT] = {};
@@ -157,7 +158,7 @@ struct Instrument {
     double searchHzRange = 2 * PI, searchVRange = PI / 4;
     int trackingState = 3;                 // TrackingStateProxy: 3 not tracking
     bool locked = false;                   // target lock (target aiming)
-    int trackLightState = 0;
+    int trackLightState = 1;               // TrackLightStateProxy: 0 on, 1 off
 
     // tilt (radians) and compensator
     double tiltTrunnion = 0.00002, tiltSighting = -0.00003;
@@ -225,3 +226,92 @@ bst::Feature* feature(void* iface, int type);   // iface if it is of that type, 
 // Common shapes for entry points.
 #define TS_NEED_CONN(ret) do { if (!ts::requireConnected()) return ret; } while (0)
 #define TS_NEED(p, ret) do { if (!(p)) { ts::raiseArg(ts::ARGUMENT_NULL, "null handle", #p); return ret; } } while (0)
+
+// ---- vector entry point macros ------------------------------------------------------------------
+// Ownership of entry points between the two helper files (to avoid duplicate symbols):
+//   S1 (core.cpp, vectors.cpp, ...): every *Vector entry point except DisplayElementVector, and
+//   ITiltObservationProxy_* (part of the observation object, see Observation in measure code).
+//   S2 (features*.cpp): DisplayElementVector (use BST_PTR_VECTOR below) and its other features.
+#define BST_VEC_ARG(p, ret) do { if (!(p)) { ts::raiseArg(ts::ARGUMENT_NULL, "null vector", "self"); return ret; } } while (0)
+#define BST_VEC_IDX(cond, ret) do { if (!(cond)) { ts::raiseArg(ts::ARGUMENT_OUT_OF_RANGE, "index out of range", "index"); return ret; } } while (0)
+
+// Read-only enum vector: new_N, delete_N, N_size, N_getitem. NEWNAME is the new entry point suffix.
+#define BST_INT_VECTOR(N, NEWNAME)                                                                   \
+    EXPORT void* CSharp_##NEWNAME() { return new bst::IntVec(); }                                     \
+    EXPORT void CSharp_delete_##N(void* p) { bst::del(p); }                                           \
+    EXPORT unsigned int CSharp_##N##_size(void* p) { BST_VEC_ARG(p, 0); return (unsigned)bst::H<bst::IntVec>(p)->v.size(); } \
+    EXPORT int CSharp_##N##_getitem(void* p, int i) {                                                 \
+        BST_VEC_ARG(p, 0); auto& v = bst::H<bst::IntVec>(p)->v;                                       \
+        BST_VEC_IDX(i >= 0 && i < (int)v.size(), 0); return v[i]; }
+
+// Full SWIG vector of (non-owned) element pointers. GETITEM/GETCOPY name the two element getters.
+#define BST_PTR_VECTOR(N, GETITEM, GETCOPY)                                                           \
+    static std::vector<void*>* N##_v(void* p) { return p ? &bst::H<bst::PtrVec>(p)->v : nullptr; }   \
+    EXPORT void* CSharp_new_##N##__SWIG_0() { return new bst::PtrVec(); }                             \
+    EXPORT void* CSharp_new_##N##__SWIG_1(void* o) {                                                  \
+        if (!o) { ts::raiseArg(ts::ARGUMENT_NULL, "null vector", "other"); return nullptr; }           \
+        auto* r = new bst::PtrVec(); r->v = *N##_v(o); return r; }                                     \
+    EXPORT void* CSharp_new_##N##__SWIG_2(int c) {                                                    \
+        if (c < 0) { ts::raiseArg(ts::ARGUMENT_OUT_OF_RANGE, "capacity must be >= 0", "capacity"); return nullptr; } \
+        auto* r = new bst::PtrVec(); r->v.reserve(c); return r; }                                      \
+    EXPORT void CSharp_delete_##N(void* p) { bst::del(p); }                                           \
+    EXPORT void CSharp_##N##_Clear(void* p) { BST_VEC_ARG(p, ); N##_v(p)->clear(); }                   \
+    EXPORT void CSharp_##N##_Add(void* p, void* x) { BST_VEC_ARG(p, ); N##_v(p)->push_back(x); }       \
+    EXPORT unsigned int CSharp_##N##_size(void* p) { BST_VEC_ARG(p, 0); return (unsigned)N##_v(p)->size(); } \
+    EXPORT unsigned int CSharp_##N##_capacity(void* p) { BST_VEC_ARG(p, 0); return (unsigned)N##_v(p)->capacity(); } \
+    EXPORT void CSharp_##N##_reserve(void* p, unsigned int n) { BST_VEC_ARG(p, ); N##_v(p)->reserve(n); } \
+    EXPORT void* CSharp_##N##_##GETCOPY(void* p, int i) {                                             \
+        BST_VEC_ARG(p, nullptr); auto& v = *N##_v(p); BST_VEC_IDX(i >= 0 && i < (int)v.size(), nullptr); return v[i]; } \
+    EXPORT void* CSharp_##N##_##GETITEM(void* p, int i) {                                             \
+        BST_VEC_ARG(p, nullptr); auto& v = *N##_v(p); BST_VEC_IDX(i >= 0 && i < (int)v.size(), nullptr); return v[i]; } \
+    EXPORT void CSharp_##N##_setitem(void* p, int i, void* x) {                                       \
+        BST_VEC_ARG(p, ); auto& v = *N##_v(p); BST_VEC_IDX(i >= 0 && i < (int)v.size(), ); v[i] = x; } \
+    EXPORT void CSharp_##N##_AddRange(void* p, void* o) {                                             \
+        BST_VEC_ARG(p, ); BST_VEC_ARG(o, ); auto src = *N##_v(o); N##_v(p)->insert(N##_v(p)->end(), src.begin(), src.end()); } \
+    EXPORT void* CSharp_##N##_GetRange(void* p, int i, int n) {                                       \
+        BST_VEC_ARG(p, nullptr); auto& v = *N##_v(p);                                                 \
+        if (i < 0) { ts::raiseArg(ts::ARGUMENT_OUT_OF_RANGE, "index out of range", "index"); return nullptr; } \
+        if (n < 0) { ts::raiseArg(ts::ARGUMENT_OUT_OF_RANGE, "count must be >= 0", "count"); return nullptr; } \
+        if (i > (int)v.size() || i + n > (int)v.size()) { ts::raiseArg(ts::ARGUMENT, "invalid range", "index"); return nullptr; } \
+        auto* r = new bst::PtrVec(); r->v.assign(v.begin() + i, v.begin() + i + n); return r; }       \
+    EXPORT void CSharp_##N##_Insert(void* p, int i, void* x) {                                        \
+        BST_VEC_ARG(p, ); auto& v = *N##_v(p); BST_VEC_IDX(i >= 0 && i <= (int)v.size(), ); v.insert(v.begin() + i, x); } \
+    EXPORT void CSharp_##N##_InsertRange(void* p, int i, void* o) {                                   \
+        BST_VEC_ARG(p, ); BST_VEC_ARG(o, ); auto& v = *N##_v(p); BST_VEC_IDX(i >= 0 && i <= (int)v.size(), ); \
+        auto src = *N##_v(o); v.insert(v.begin() + i, src.begin(), src.end()); }                      \
+    EXPORT void CSharp_##N##_RemoveAt(void* p, int i) {                                               \
+        BST_VEC_ARG(p, ); auto& v = *N##_v(p); BST_VEC_IDX(i >= 0 && i < (int)v.size(), ); v.erase(v.begin() + i); } \
+    EXPORT void CSharp_##N##_RemoveRange(void* p, int i, int n) {                                     \
+        BST_VEC_ARG(p, ); auto& v = *N##_v(p);                                                        \
+        if (i < 0) { ts::raiseArg(ts::ARGUMENT_OUT_OF_RANGE, "index out of range", "index"); return; } \
+        if (n < 0) { ts::raiseArg(ts::ARGUMENT_OUT_OF_RANGE, "count must be >= 0", "count"); return; } \
+        if (i > (int)v.size() || i + n > (int)v.size()) { ts::raiseArg(ts::ARGUMENT, "invalid range", "index"); return; } \
+        v.erase(v.begin() + i, v.begin() + i + n); }                                                   \
+    EXPORT void* CSharp_##N##_Repeat(void* x, int n) {                                                \
+        if (n < 0) { ts::raiseArg(ts::ARGUMENT_OUT_OF_RANGE, "count must be >= 0", "count"); return nullptr; } \
+        auto* r = new bst::PtrVec(); r->v.assign(n, x); return r; }                                    \
+    EXPORT void CSharp_##N##_Reverse__SWIG_0(void* p) { BST_VEC_ARG(p, ); std::reverse(N##_v(p)->begin(), N##_v(p)->end()); } \
+    EXPORT void CSharp_##N##_Reverse__SWIG_1(void* p, int i, int n) {                                 \
+        BST_VEC_ARG(p, ); auto& v = *N##_v(p);                                                        \
+        if (i < 0) { ts::raiseArg(ts::ARGUMENT_OUT_OF_RANGE, "index out of range", "index"); return; } \
+        if (n < 0) { ts::raiseArg(ts::ARGUMENT_OUT_OF_RANGE, "count must be >= 0", "count"); return; } \
+        if (i > (int)v.size() || i + n > (int)v.size()) { ts::raiseArg(ts::ARGUMENT, "invalid range", "index"); return; } \
+        std::reverse(v.begin() + i, v.begin() + i + n); }                                             \
+    EXPORT void CSharp_##N##_SetRange(void* p, int i, void* o) {                                      \
+        BST_VEC_ARG(p, ); BST_VEC_ARG(o, ); auto& v = *N##_v(p); auto src = *N##_v(o);               \
+        if (i < 0) { ts::raiseArg(ts::ARGUMENT_OUT_OF_RANGE, "index out of range", "index"); return; } \
+        if (i + src.size() > v.size()) { ts::raiseArg(ts::ARGUMENT_OUT_OF_RANGE, "index plus count too large", "index"); return; } \
+        std::copy(src.begin(), src.end(), v.begin() + i); }                                            \
+    EXPORT bool CSharp_##N##_Contains(void* p, void* x) {                                             \
+        BST_VEC_ARG(p, false); auto& v = *N##_v(p); return std::find(v.begin(), v.end(), x) != v.end(); } \
+    EXPORT int CSharp_##N##_IndexOf(void* p, void* x) {                                               \
+        BST_VEC_ARG(p, -1); auto& v = *N##_v(p); auto it = std::find(v.begin(), v.end(), x);          \
+        return it == v.end() ? -1 : (int)(it - v.begin()); }                                           \
+    EXPORT int CSharp_##N##_LastIndexOf(void* p, void* x) {                                           \
+        BST_VEC_ARG(p, -1); auto& v = *N##_v(p); auto it = std::find(v.rbegin(), v.rend(), x);        \
+        return it == v.rend() ? -1 : (int)(v.rend() - it) - 1; }                                       \
+    EXPORT bool CSharp_##N##_Remove(void* p, void* x) {                                               \
+        BST_VEC_ARG(p, false); auto& v = *N##_v(p); auto it = std::find(v.begin(), v.end(), x);       \
+        return it == v.end() ? false : (v.erase(it), true); }
+
+// ---- S2 additions (helper S2 appends here) ------------------------------------------------------

@@ -1,0 +1,7 @@
+namespace Brimeto.Brasatec.Interfaces.TotalStation.TargetAiming
+{
+    public enum TargetAimingParameterType
+    {
+        LostTargetFollowTime
+    }
+}

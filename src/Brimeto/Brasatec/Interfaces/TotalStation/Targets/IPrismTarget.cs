@@ -1,0 +1,9 @@
+namespace Brimeto.Brasatec.Interfaces.TotalStation.Targets
+{
+    /// <summary>
+    /// A prism.
+    /// </summary>
+    public interface IPrismTarget : ITarget
+    {
+    }
+}
