@@ -61,7 +61,7 @@ namespace App.Calibration
         // A null native error gives default(TInstrumentError) rather than an exception, so callers
         // must handle a missing correction. The cast through object is needed because the compiler
         // cannot prove the concrete adapter is a TInstrumentError.
-        return brimetoError == null ? default(TInstrumentError) : (TInstrumentError)(object) new OpticalCollimationError(brimetoError);
+        return brimetoError == null ? default(TInstrumentError) : (TInstrumentError)(object) new OpticalCollimationErrorAdapter(brimetoError);
       }        
       
       if (typeof(TInstrumentError) == typeof(ITrackerCollimationError))
@@ -73,7 +73,7 @@ namespace App.Calibration
       if (typeof(TInstrumentError) == typeof(IGreenHighPowerLaserCollimationError))
       {
         BrimetoInstrumentErrorProxy brimetoError = _impl.getError(CorrectionValueType.IT_GreenHighPowerLaserCollimationError);
-        return brimetoError == null ? default(TInstrumentError) : (TInstrumentError)(object) new GreenHighPowerLaserCollimationError(brimetoError);
+        return brimetoError == null ? default(TInstrumentError) : (TInstrumentError)(object) new GreenHighPowerLaserErrorAdapter(brimetoError);
       }
       
       if (typeof(TInstrumentError) == typeof(ITrunnionAxisError))
