@@ -166,7 +166,7 @@ internal class SearchAdapter : BrasatecSearchBase
             Add(SearchParameterType.AbsoluteAngles, SearchParameterTypeProxy.SPT_AbsoluteAngles);
             Add(SearchParameterType.SearchMode, SearchParameterTypeProxy.SPT_SearchMode);
             Add(SearchParameterType.SearchView, SearchParameterTypeProxy.SPT_SearchView);
-            Add(SearchParameterType.Target, SearchParameterTypeProxy.SPT_Target);
+            Add(SearchParameterType.Target, SearchParameterTypeProxy.SPT_TargetMode);
         }
     }
 

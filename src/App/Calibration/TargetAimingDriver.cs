@@ -3,7 +3,6 @@ namespace App.Calibration
     using Brimeto.Brasatec;
     using Brimeto.Brasatec.Connection;
     using Brimeto.Brasatec.DriverCommon;
-    using Brimeto.Brasatec.DriverCommon.Extensions;
     using Brimeto.Brasatec.DriverCommon.Interfaces.TotalStation.TargetAiming;
     using Brimeto.Brasatec.DriverProxy.Common.Wrapper;
     using Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper;

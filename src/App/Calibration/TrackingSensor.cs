@@ -24,7 +24,7 @@ namespace App.Calibration
 		{
 			protected override void Fill()
 			{
-				base.Add(TrackingState.Started, TrackingStateProxy.OTS_Started);
+				base.Add(TrackingState.Started, TrackingStateProxy.OTS_Tracking);
 				base.Add(TrackingState.Starting, TrackingStateProxy.OTS_Starting);
 				base.Add(TrackingState.Stopping, TrackingStateProxy.OTS_Stopping);
 				base.Add(TrackingState.NotTracking, TrackingStateProxy.OTS_NotTracking);

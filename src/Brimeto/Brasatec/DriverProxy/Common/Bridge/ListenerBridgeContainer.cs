@@ -12,15 +12,25 @@ namespace Brimeto.Brasatec.DriverProxy.Common.Bridge
         private readonly object _sender;
         private readonly Action<TListener> _addListener;
         private readonly Action<TListener> _removeListener;
-        private readonly TListener _listener = new TListener();
+        private readonly TListener _listener;
 
         public ListenerBridgeContainer() : this(null, null, null)
         {
         }
 
         public ListenerBridgeContainer(object sender, Action<TListener> addListener, Action<TListener> removeListener)
+            : this(new TListener(), addListener, removeListener, null)
         {
             _sender = sender;
+        }
+
+        /// <summary>
+        /// Bridges through the given listener. The driver drops it again with removeListener once
+        /// the last handler is gone, so removeAllListeners is not needed for that.
+        /// </summary>
+        public ListenerBridgeContainer(TListener listener, Action<TListener> addListener, Action<TListener> removeListener, Action removeAllListeners)
+        {
+            _listener = listener;
             _addListener = addListener;
             _removeListener = removeListener;
         }

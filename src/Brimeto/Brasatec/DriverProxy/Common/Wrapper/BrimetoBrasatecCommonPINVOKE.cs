@@ -119,5 +119,134 @@ namespace Brimeto.Brasatec.DriverProxy.Common.Wrapper
 
         [DllImport(LibraryName, EntryPoint="CSharp_SphericalAnglesProxy_getVerticalAngle")]
         public static extern double CSharp_SphericalAnglesProxy_getVerticalAngle(HandleRef jarg1);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_CalibrationTypeVector_size")]
+        public static extern uint CSharp_CalibrationTypeVector_size(HandleRef jarg1);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_CalibrationTypeVector_getitem")]
+        public static extern int CSharp_CalibrationTypeVector_getitem(HandleRef jarg1, int jarg2);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_delete_CalibrationTypeVector")]
+        public static extern void CSharp_delete_CalibrationTypeVector(HandleRef jarg1);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_CalibrationRequirementTypeVector_size")]
+        public static extern uint CSharp_CalibrationRequirementTypeVector_size(HandleRef jarg1);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_CalibrationRequirementTypeVector_getitem")]
+        public static extern int CSharp_CalibrationRequirementTypeVector_getitem(HandleRef jarg1, int jarg2);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_delete_CalibrationRequirementTypeVector")]
+        public static extern void CSharp_delete_CalibrationRequirementTypeVector(HandleRef jarg1);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_CalibrationParameterTypeVector_size")]
+        public static extern uint CSharp_CalibrationParameterTypeVector_size(HandleRef jarg1);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_CalibrationParameterTypeVector_getitem")]
+        public static extern int CSharp_CalibrationParameterTypeVector_getitem(HandleRef jarg1, int jarg2);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_delete_CalibrationParameterTypeVector")]
+        public static extern void CSharp_delete_CalibrationParameterTypeVector(HandleRef jarg1);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_ICalibrationStepVector_size")]
+        public static extern uint CSharp_ICalibrationStepVector_size(HandleRef jarg1);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_ICalibrationStepVector_getitem")]
+        public static extern IntPtr CSharp_ICalibrationStepVector_getitem(HandleRef jarg1, int jarg2);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_delete_ICalibrationStepVector")]
+        public static extern void CSharp_delete_ICalibrationStepVector(HandleRef jarg1);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_CalibrationParameterVector_size")]
+        public static extern uint CSharp_CalibrationParameterVector_size(HandleRef jarg1);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_CalibrationParameterVector_getitem")]
+        public static extern IntPtr CSharp_CalibrationParameterVector_getitem(HandleRef jarg1, int jarg2);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_delete_CalibrationParameterVector")]
+        public static extern void CSharp_delete_CalibrationParameterVector(HandleRef jarg1);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_new_CalibrationParameterVector")]
+        public static extern IntPtr CSharp_new_CalibrationParameterVector();
+
+        [DllImport(LibraryName, EntryPoint="CSharp_CalibrationParameterVector_Add")]
+        public static extern void CSharp_CalibrationParameterVector_Add(HandleRef jarg1, HandleRef jarg2);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_ICalibrationStepProxy_getType")]
+        public static extern int CSharp_ICalibrationStepProxy_getType(HandleRef jarg1);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_delete_ICalibrationStepProxy")]
+        public static extern void CSharp_delete_ICalibrationStepProxy(HandleRef jarg1);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_delete_ICalibrationParameterProxy")]
+        public static extern void CSharp_delete_ICalibrationParameterProxy(HandleRef jarg1);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_delete_ICalibrationResultProxy")]
+        public static extern void CSharp_delete_ICalibrationResultProxy(HandleRef jarg1);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_ICalibrationRequirementProxy_getType")]
+        public static extern int CSharp_ICalibrationRequirementProxy_getType(HandleRef jarg1);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_delete_ICalibrationRequirementProxy")]
+        public static extern void CSharp_delete_ICalibrationRequirementProxy(HandleRef jarg1);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_ICalibrationContainerProxy_getType")]
+        public static extern int CSharp_ICalibrationContainerProxy_getType(HandleRef jarg1);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_ICalibrationContainerProxy_getSteps")]
+        public static extern IntPtr CSharp_ICalibrationContainerProxy_getSteps(HandleRef jarg1);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_ICalibrationContainerProxy_listSupportedCalibrationParameterTypes")]
+        public static extern IntPtr CSharp_ICalibrationContainerProxy_listSupportedCalibrationParameterTypes(HandleRef jarg1);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_ICalibrationContainerProxy_createParameter")]
+        public static extern IntPtr CSharp_ICalibrationContainerProxy_createParameter(HandleRef jarg1, int jarg2);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_ICalibrationContainerProxy_listSupportedCalibrationRequirementTypes")]
+        public static extern IntPtr CSharp_ICalibrationContainerProxy_listSupportedCalibrationRequirementTypes(HandleRef jarg1);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_ICalibrationContainerProxy_getCalibrationRequirement")]
+        public static extern IntPtr CSharp_ICalibrationContainerProxy_getCalibrationRequirement(HandleRef jarg1, int jarg2);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_ICalibrationContainerProxy_runCalibrationBlocking")]
+        public static extern void CSharp_ICalibrationContainerProxy_runCalibrationBlocking(HandleRef jarg1, HandleRef jarg2);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_ICalibrationContainerProxy_addCalibrationStepChangedListener")]
+        public static extern void CSharp_ICalibrationContainerProxy_addCalibrationStepChangedListener(HandleRef jarg1, HandleRef jarg2);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_ICalibrationContainerProxy_removeCalibrationStepChangedListener")]
+        public static extern void CSharp_ICalibrationContainerProxy_removeCalibrationStepChangedListener(HandleRef jarg1, HandleRef jarg2);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_ICalibrationContainerProxy_removeAllCalibrationStepChangedListener")]
+        public static extern void CSharp_ICalibrationContainerProxy_removeAllCalibrationStepChangedListener(HandleRef jarg1);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_delete_ICalibrationContainerProxy")]
+        public static extern void CSharp_delete_ICalibrationContainerProxy(HandleRef jarg1);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_IBrasatecCalibrationProxy_getBrasatecCalibration")]
+        public static extern IntPtr CSharp_IBrasatecCalibrationProxy_getBrasatecCalibration(HandleRef jarg1);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_IBrasatecCalibrationProxy_listSupportedCalibrationTypes")]
+        public static extern IntPtr CSharp_IBrasatecCalibrationProxy_listSupportedCalibrationTypes(HandleRef jarg1);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_IBrasatecCalibrationProxy_getCalibration")]
+        public static extern IntPtr CSharp_IBrasatecCalibrationProxy_getCalibration(HandleRef jarg1, int jarg2);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_IBrasatecCalibrationProxy_SWIGUpcast")]
+        public static extern IntPtr CSharp_IBrasatecCalibrationProxy_SWIGUpcast(IntPtr jarg1);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_delete_IBrasatecCalibrationProxy")]
+        public static extern void CSharp_delete_IBrasatecCalibrationProxy(HandleRef jarg1);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_new_ICalibrationStepChangedListenerProxy")]
+        public static extern IntPtr CSharp_new_ICalibrationStepChangedListenerProxy();
+
+        [DllImport(LibraryName, EntryPoint="CSharp_delete_ICalibrationStepChangedListenerProxy")]
+        public static extern void CSharp_delete_ICalibrationStepChangedListenerProxy(HandleRef jarg1);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_ICalibrationStepChangedListenerProxy_calibrationStepChanged")]
+        public static extern void CSharp_ICalibrationStepChangedListenerProxy_calibrationStepChanged(HandleRef jarg1, HandleRef jarg2);
+
+        [DllImport(LibraryName, EntryPoint="CSharp_ICalibrationStepChangedListenerProxy_director_connect")]
+        public static extern void CSharp_ICalibrationStepChangedListenerProxy_director_connect(HandleRef jarg1, ICalibrationStepChangedListenerProxy.SwigDelegateICalibrationStepChangedListenerProxy_0 delegate0);
     }
 }

@@ -63,7 +63,7 @@ public class IBrasatecCommunicationQualityBetaProxy : Brimeto.Brasatec.DriverPro
   /// Only the listener's native pointer is passed; a null listener is sent as a zero pointer.
   /// </summary>
   public virtual void addLinkQualityListener(ILinkQualityListenerProxy listener) {
-    BrasatecNativeBindings.IBrasatecCommunicationQualityBetaProxy_addLinkQualityListener(swigCPtr, ILinkQualityListenerProxy.GetCPtr(listener));
+    BrasatecNativeBindings.IBrasatecCommunicationQualityBetaProxy_addLinkQualityListener(swigCPtr, ILinkQualityListenerProxy.GetHandleRef(listener));
     if (BrasatecNativeBindings.PendingExceptionState.HasPendingException) throw BrasatecNativeBindings.PendingExceptionState.TakePendingException();
   }
 
@@ -71,7 +71,7 @@ public class IBrasatecCommunicationQualityBetaProxy : Brimeto.Brasatec.DriverPro
   /// The same listener wrapper, or one over the same native pointer, must be passed to remove it.
   /// </summary>
   public virtual void removeLinkQualityListener(ILinkQualityListenerProxy listener) {
-    BrasatecNativeBindings.IBrasatecCommunicationQualityBetaProxy_removeLinkQualityListener(swigCPtr, ILinkQualityListenerProxy.GetCPtr(listener));
+    BrasatecNativeBindings.IBrasatecCommunicationQualityBetaProxy_removeLinkQualityListener(swigCPtr, ILinkQualityListenerProxy.GetHandleRef(listener));
     if (BrasatecNativeBindings.PendingExceptionState.HasPendingException) throw BrasatecNativeBindings.PendingExceptionState.TakePendingException();
   }
 

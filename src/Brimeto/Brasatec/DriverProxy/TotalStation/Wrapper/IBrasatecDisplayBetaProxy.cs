@@ -94,7 +94,7 @@ public class IBrasatecDisplayBetaProxy : Brimeto.Brasatec.DriverProxy.Common.Wra
   }
 
   public virtual void updateDisplay(DisplayElementVector displayElements) {
-    BrasatecNativeBindings.CSharp_IBrasatecDisplayBetaProxy_updateDisplay(swigCPtr, DisplayElementVector.getCPtr(displayElements));
+    BrasatecNativeBindings.CSharp_IBrasatecDisplayBetaProxy_updateDisplay(swigCPtr, DisplayElementVector.GetHandle(displayElements));
     if (BrasatecNativeBindings.PendingExceptionState.HasPendingException) throw BrasatecNativeBindings.PendingExceptionState.TakePendingException();
   }
 

@@ -121,7 +121,7 @@ public class IBrasatecMeasurementProxy : Brimeto.Brasatec.DriverProxy.Common.Wra
 
   public virtual TSObservationContainerProxy measure(MeasurementSettingsProxy settings) {
     // The returned container owns its native memory and frees it on Dispose.
-    TSObservationContainerProxy ret = new TSObservationContainerProxy(BrasatecNativeBindings.CSharp_IBrasatecMeasurementProxy_measure(swigCPtr, MeasurementSettingsProxy.getCPtr(settings)), true);
+    TSObservationContainerProxy ret = new TSObservationContainerProxy(BrasatecNativeBindings.CSharp_IBrasatecMeasurementProxy_measure(swigCPtr, MeasurementSettingsProxy.GetHandle(settings)), true);
     if (BrasatecNativeBindings.PendingExceptionState.HasPendingException) throw BrasatecNativeBindings.PendingExceptionState.TakePendingException();
     return ret;
   }

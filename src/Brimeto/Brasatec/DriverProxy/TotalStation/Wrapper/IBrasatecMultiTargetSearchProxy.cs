@@ -126,7 +126,7 @@ public class IBrasatecMultiTargetSearchProxy : Brimeto.Brasatec.DriverProxy.Comm
   public virtual void search(SearchParameterVector parameter) {
     // The parameters travel as one native vector; any rejection by the driver is rethrown here as
     // an exception.
-    BrasatecNativeBindings.CSharp_IBrasatecMultiTargetSearchProxy_search(swigCPtr, SearchParameterVector.getCPtr(parameter));
+    BrasatecNativeBindings.CSharp_IBrasatecMultiTargetSearchProxy_search(swigCPtr, SearchParameterVector.GetHandle(parameter));
     if (BrasatecNativeBindings.PendingExceptionState.HasPendingException) throw BrasatecNativeBindings.PendingExceptionState.TakePendingException();
   }
 

@@ -96,7 +96,7 @@ public class IBrasatecStatusLightProxy : Brimeto.Brasatec.DriverProxy.Common.Wra
   /// The whole vector is sent in one call, so the configuration is replaced as a set.
   /// </summary>
   public virtual void setStatusLightConfiguration(StatusLightConfigurationVector statusLightConfiguration) {
-    global::App.Calibration.BrasatecNativeBindings.CSharp_IBrasatecStatusLightProxy_setStatusLightConfiguration(swigCPtr, StatusLightConfigurationVector.getCPtr(statusLightConfiguration));
+    global::App.Calibration.BrasatecNativeBindings.CSharp_IBrasatecStatusLightProxy_setStatusLightConfiguration(swigCPtr, StatusLightConfigurationVector.GetCPtr(statusLightConfiguration));
     if (global::App.Calibration.BrasatecNativeBindings.PendingExceptionState.HasPendingException)
       throw global::App.Calibration.BrasatecNativeBindings.PendingExceptionState.TakePendingException();
   }

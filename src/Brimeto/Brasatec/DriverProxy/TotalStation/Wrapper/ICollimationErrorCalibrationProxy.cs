@@ -1,5 +1,4 @@
 namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
-    using Brimeto.Brasatec.DriverCommon.Interfaces.Common;
     using Brimeto.Brasatec.DriverCommon.Interfaces.TotalStation;
     using System;
     using System.Runtime.InteropServices;

@@ -84,6 +84,11 @@ public override int GetHashCode() {
 	    return ret;
 	  }
 
+	  public virtual void setStream(byte[] stream) {
+	    BrasatecNativeBindings.CSharp_IDisplayElementBitmapProxy_setStream(swigCPtr, stream, stream == null ? 0 : stream.Length);
+	    if (BrasatecNativeBindings.PendingExceptionState.HasPendingException) throw BrasatecNativeBindings.PendingExceptionState.TakePendingException();
+	  }
+
 	  public virtual PointProxy getStartPoint() {
 	    // The returned point owns its native copy and frees it when disposed. If native code
 	    // raised an error, the wrapper is still created before the exception is thrown.

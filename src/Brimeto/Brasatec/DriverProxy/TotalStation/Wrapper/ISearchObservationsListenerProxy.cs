@@ -78,6 +78,11 @@ public partial class ISearchObservationsListenerProxy : IDisposable {
     SwigDirectorConnect();
   }
 
+  private bool SwigDerivedClassHasMethod(string methodName, global::System.Type[] methodTypes) {
+    global::System.Reflection.MethodInfo methodInfo = this.GetType().GetMethod(methodName, global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, methodTypes, null);
+    return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ISearchObservationsListenerProxy));
+  }
+
   private void SwigDirectorConnect() {
     GCHandle h = GCHandle.Alloc(this);
     swigSelfHandle = h;

@@ -60,7 +60,7 @@ public class ISearchProgressListenerProxy : IDisposable {
   }
 
   public virtual void searchProgressChanged(SearchProgressEventProxy arg0) {
-    BrasatecNativeBindings.CSharp_ISearchProgressListenerProxy_searchProgressChanged(swigCPtr, SearchProgressEventProxy.getCPtr(arg0));
+    BrasatecNativeBindings.CSharp_ISearchProgressListenerProxy_searchProgressChanged(swigCPtr, SearchProgressEventProxy.GetHandle(arg0));
     if (BrasatecNativeBindings.PendingExceptionState.HasPendingException) throw BrasatecNativeBindings.PendingExceptionState.TakePendingException();
   }
 

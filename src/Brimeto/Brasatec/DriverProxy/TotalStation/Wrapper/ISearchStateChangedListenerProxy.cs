@@ -59,7 +59,7 @@ public class ISearchStateChangedListenerProxy : IDisposable {
   }
 
   public virtual void searchStateChanged(SearchStateChangedEventProxy arg0) {
-    BrasatecNativeBindings.CSharp_ISearchStateChangedListenerProxy_searchStateChanged(swigCPtr, SearchStateChangedEventProxy.getCPtr(arg0));
+    BrasatecNativeBindings.CSharp_ISearchStateChangedListenerProxy_searchStateChanged(swigCPtr, SearchStateChangedEventProxy.GetCPtr(arg0));
     if (BrasatecNativeBindings.PendingExceptionState.HasPendingException) throw BrasatecNativeBindings.PendingExceptionState.TakePendingException();
   }
 

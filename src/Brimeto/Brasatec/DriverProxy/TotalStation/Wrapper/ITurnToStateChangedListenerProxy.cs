@@ -70,6 +70,11 @@ public partial class ITurnToStateChangedListenerProxy : IDisposable {
 
   public delegate void StateChangedCallback(IntPtr jarg1, IntPtr jarg2);
 
+  private bool SwigDerivedClassHasMethod(string methodName, global::System.Type[] methodTypes) {
+    global::System.Reflection.MethodInfo methodInfo = this.GetType().GetMethod(methodName, global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, methodTypes, null);
+    return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ITurnToStateChangedListenerProxy));
+  }
+
   private void SwigDirectorConnect() {
     // The handle is weak so the table does not keep the listener alive; a listener collected while
     // native code still calls it leaves a null target.

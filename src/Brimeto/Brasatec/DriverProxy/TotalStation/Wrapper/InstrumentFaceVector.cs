@@ -6,7 +6,7 @@ using System.Collections;
 using System.Collections.Generic;
 using App.Calibration;
 
-public class InstrumentFaceVector : global::System.IEnumerable<InstrumentFaceProxy>, global::System.Collections.IEnumerable {
+public class InstrumentFaceVector : global::System.Collections.Generic.IEnumerable<InstrumentFaceProxy>, global::System.Collections.IEnumerable {
   private global::System.Runtime.InteropServices.HandleRef swigCPtr;
   protected bool swigCMemOwn;
 

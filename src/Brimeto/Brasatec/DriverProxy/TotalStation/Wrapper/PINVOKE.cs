@@ -421,6 +421,11 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper
 			SwigDirectorConnect();
 		}
 
+		private bool SwigDerivedClassHasMethod(string methodName, global::System.Type[] methodTypes) {
+		  global::System.Reflection.MethodInfo methodInfo = this.GetType().GetMethod(methodName, global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, methodTypes, null);
+		  return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ITargetChangedListenerProxy));
+		}
+
 		private void SwigDirectorConnect()
 		{
 			// Weak handle so the registry does not keep the listener alive; once the object is

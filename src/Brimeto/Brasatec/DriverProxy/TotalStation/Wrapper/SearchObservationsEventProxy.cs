@@ -63,7 +63,7 @@ public class SearchObservationsEventProxy : IDisposable {
   /// The native constructor receives the observation's pointer. A null observation is passed as a
   /// zero pointer.
   /// </summary>
-  public SearchObservationsEventProxy(TSObservationContainerProxy observation) : this(BrasatecNativeBindings.CSharp_new_SearchObservationsEventProxy(TSObservationContainerProxy.GetCPtr(observation)), true) {
+  public SearchObservationsEventProxy(TSObservationContainerProxy observation) : this(BrasatecNativeBindings.CSharp_new_SearchObservationsEventProxy(TSObservationContainerProxy.getCPtr(observation)), true) {
     if (BrasatecNativeBindings.PendingExceptionState.HasPendingException) throw BrasatecNativeBindings.PendingExceptionState.TakePendingException();
   }
 

@@ -35,6 +35,14 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper
         IF_Face2 = 1
     };
 
+    public enum StartupModeProxy
+    {
+        Default = 0,
+        PowerOsOffDeviceOff = 1,
+        PowerOsOff = 2,
+        PowerOsOnDeviceOff = 3
+    };
+
     public enum JoystickTurnTypeProxy
     {
         JTT_VariableDirection = 0,
@@ -246,7 +254,8 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper
         DP_Down = 4,
         DP_DownLeft = 5,
         DP_Left = 6,
-        DP_UpLeft = 7
+        DP_UpLeft = 7,
+        DP_Stop = 8
     };
 
     public enum DisplayElementTypeProxy
@@ -291,7 +300,7 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper
         RedLED = 0,
         GreenLED = 1,
         BlueLED = 2,
-        WhiteLED = 3
+        YellowLED = 3
     };
 
     /// <summary>

@@ -62,7 +62,7 @@ public class TurnToSettingsProxy : global::System.IDisposable {
   /// <summary>
   /// Passing a null features vector hands a zero pointer to the native constructor.
   /// </summary>
-  public TurnToSettingsProxy(ITurnToParameterProxy parameter, TurnToFeatureVector features) : this(BrasatecNativeBindings.new_TurnToSettingsProxy__SWIG_1(ITurnToParameterProxy.GetCPtr(parameter), TurnToFeatureVector.getCPtr(features)), true) {
+  public TurnToSettingsProxy(ITurnToParameterProxy parameter, TurnToFeatureVector features) : this(BrasatecNativeBindings.new_TurnToSettingsProxy__SWIG_1(ITurnToParameterProxy.GetCPtr(parameter), TurnToFeatureVector.GetCPtr(features)), true) {
     if (BrasatecNativeBindings.PendingExceptionState.HasPendingException) throw BrasatecNativeBindings.PendingExceptionState.TakePendingException();
   }
 
