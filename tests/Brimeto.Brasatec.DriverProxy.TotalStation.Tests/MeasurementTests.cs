@@ -1,0 +1,54 @@
+using System.Linq;
+using Brimeto.Brasatec.DriverCommon.Interfaces.Servo;
+using Brimeto.Brasatec.Interfaces.Servo;
+using Brimeto.Brasatec.Interfaces.TotalStation.Observations;
+using Xunit;
+
+namespace Brimeto.Brasatec.DriverProxy.TotalStation.Tests
+{
+    public class MeasurementTests
+    {
+        // The stand-in's target lies at hz = atan2(72, 96), v = acos(1.5 / 120.0094), 120.0094 m away.
+        private const double TargetHz = 0.6435011;
+        private const double TargetV = 1.5582979;
+
+        internal static void TurnTo(ISensor sensor, double hz, double v)
+        {
+            var servo = sensor.GetInterface<IBrasatecServo>();
+            var parameter = (TurnToParameterAngle)servo.CreateTurnToParameter(TurnToParameterType.Angle);
+            parameter.Angles = new SphericalAngles(hz, v);
+            servo.TurnTo(parameter);
+        }
+
+        private static IObservationContainer Measure(ISensor sensor)
+        {
+            return sensor.GetInterface<IBrasatecMeasurement>()
+                .Measure(new MeasurementSettings(MeasurementType.AnglesAndDistance, new IMeasurementParameter[0]));
+        }
+
+        [Fact]
+        public void MeasuresAnglesAndDistanceToTheAimedTarget()
+        {
+            ISensor sensor = Instrument.Connect();
+            TurnTo(sensor, TargetHz, TargetV);
+
+            var observations = Measure(sensor).Observations.ToList();
+
+            var angles = observations.OfType<AngleObservation>().Single().Angles;
+            Assert.Equal(TargetHz, angles.HorizontalAngle, 4);
+            Assert.Equal(TargetV, angles.VerticalAngle, 4);
+            Assert.Equal(120.0094, observations.OfType<DistanceObservation>().Single().SlopeDistance, 3);
+            sensor.Disconnect();
+        }
+
+        [Fact]
+        public void ADistanceNeedsTheTelescopeOnTheTarget()
+        {
+            ISensor sensor = Instrument.Connect();
+            TurnTo(sensor, TargetHz + 0.5, TargetV);
+
+            Assert.Throws<InvalidMeasurementException>(() => Measure(sensor));
+            sensor.Disconnect();
+        }
+    }
+}
