@@ -9,8 +9,8 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Tests
     public class MeasurementTests
     {
         // The stand-in's target lies at hz = atan2(72, 96), v = acos(1.5 / 120.0094), 120.0094 m away.
-        private const double TargetHz = 0.6435011;
-        private const double TargetV = 1.5582979;
+        internal const double TargetHz = 0.6435011;
+        internal const double TargetV = 1.5582979;
 
         internal static void TurnTo(ISensor sensor, double hz, double v)
         {
