@@ -18,15 +18,15 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Tests
             var calibration = sensor.GetInterface<IBrasatecCalibration>();
             Assert.Contains(CalibrationTypeTotalStation.CollimationError, calibration.ListSupportedCalibrationTypes());
             CalibrationContainer collimation = calibration.GetCalibration(CalibrationTypeTotalStation.CollimationError);
-            int changedSteps = 0;
-            collimation.CalibrationStepChanged += (sender, e) => changedSteps++;
+            var stepChanged = new System.Threading.ManualResetEventSlim();
+            collimation.CalibrationStepChanged += (sender, e) => stepChanged.Set();
 
             collimation.RunCalibrationBlocking(new ICalibrationParameter[0]);
 
             Assert.NotEmpty(collimation.Steps);
             var error = sensor.GetInterface<IBrasatecCorrectionValues>().GetError<IOpticalCollimationError>();
             Assert.InRange(Math.Abs(error.HorizontalAngle), 1e-7, 1e-4);
-            Assert.True(changedSteps > 0);
+            Assert.True(stepChanged.Wait(5000));
             sensor.Disconnect();
         }
 

@@ -1,7 +1,9 @@
 using System.Linq;
 using Brimeto.Brasatec.DriverCommon.Interfaces.TotalStation.Search;
+using Brimeto.Brasatec.Interfaces.TotalStation;
 using Brimeto.Brasatec.Interfaces.TotalStation.Observations;
 using Brimeto.Brasatec.Interfaces.TotalStation.Search;
+using Brimeto.Brasatec.Interfaces.TotalStation.TargetAiming;
 using Brimeto.Brasatec.Interfaces.TotalStation.Targets;
 using Xunit;
 
@@ -58,6 +60,24 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Tests
             Assert.Equal(TrackingState.Started, tracking.TrackingState);
             tracking.StopTracking();
             Assert.Equal(TrackingState.NotTracking, tracking.TrackingState);
+            sensor.Disconnect();
+        }
+
+        [Fact]
+        public void SetsTrackLightAndTargetAiming()
+        {
+            ISensor sensor = Instrument.Connect();
+            var trackLight = sensor.GetInterface<IBrasatecTrackLight>();
+            trackLight.SetTrackLightState(TrackLightState.TrackLight_On);
+            var aiming = sensor.GetInterface<IBrasatecTargetAimingBeta>();
+            var followTime = (ITargetAimingParameterLostTargetFollowTime)aiming.CreateParameter(TargetAimingParameterType.LostTargetFollowTime);
+            followTime.LostTargetFollowTime = 4.5;
+
+            aiming.SetTargetAimingParameter(followTime);
+
+            Assert.Equal(TrackLightState.TrackLight_On, trackLight.GetTrackLightState());
+            var read = (ITargetAimingParameterLostTargetFollowTime)aiming.GetTargetAimingParameter(TargetAimingParameterType.LostTargetFollowTime);
+            Assert.Equal(4.5, read.LostTargetFollowTime, 6);
             sensor.Disconnect();
         }
     }
