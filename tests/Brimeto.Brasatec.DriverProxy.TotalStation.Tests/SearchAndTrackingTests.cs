@@ -47,6 +47,25 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Tests
         }
 
         [Fact]
+        public void MultiTargetSearchReportsTheTargetsItSees()
+        {
+            ISensor sensor = Instrument.Connect();
+            MeasurementTests.TurnTo(sensor, 0.0, 1.5);
+            var search = sensor.GetInterface<IBrasatecMultiTargetSearch>();
+            var window = (SearchParameterHorizontalAngle)search.CreateParameter(SearchParameterType.HorizontalAngle);
+            window.HorizontalAngle = 2.0;
+            IObservationContainer seen = null;
+            var reported = new System.Threading.ManualResetEventSlim();
+            search.NewSearchObservations += (sender, e) => { seen = e.Observations; reported.Set(); };
+
+            search.Search(new ISearchParameter[] { window });
+
+            Assert.True(reported.Wait(5000));
+            Assert.Equal(120.0094, seen.Observations.OfType<DistanceObservation>().Single().SlopeDistance, 3);
+            sensor.Disconnect();
+        }
+
+        [Fact]
         public void TracksTheSetTarget()
         {
             ISensor sensor = Instrument.Connect();

@@ -8,11 +8,13 @@ namespace Brimeto.Brasatec.Interfaces.TotalStation.Search
         SearchMode,
         SearchView,
         Target,
-        AngularAccuracy,
-        MaximumSearchTime,
-        MinimumNumberOfObservations,
-        SearchCriteria,
-        View,
-        TargetMode
+
+        // The multi-target search names the same six parameters of the driver as follows.
+        AngularAccuracy = RelativeAngles,
+        MaximumSearchTime = HorizontalAngle,
+        MinimumNumberOfObservations = AbsoluteAngles,
+        SearchCriteria = SearchMode,
+        View = SearchView,
+        TargetMode = Target
     }
 }
