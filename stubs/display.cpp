@@ -195,6 +195,14 @@ EXPORT void CSharp_IBrasatecDisplayBetaProxy_setButtonListener(void* p, void* l)
     list.clear();
     if (l && l != defaultListener()) list.push_back(l);
 }
+// A key pressed and let go on the instrument (ButtonTypeProxy): nobody sits at this stand-in's keys, so
+// a test presses them. With no listener set, the default handling records it.
+EXPORT void BrasatecStandIn_pressButton(int button) {
+    ListenerList& list = state().listeners["button"];
+    if (list.empty()) { buttonAction(defaultListener(), 0, button); buttonAction(defaultListener(), 2, button); return; }
+    notifyInt(list, 0, button);
+    notifyInt(list, 2, button);
+}
 EXPORT void* CSharp_IBrasatecDisplayBetaProxy_listSupportedElementTypes(void* p) { return intVec({0, 1}); }
 EXPORT bool CSharp_IBrasatecDisplayBetaProxy_isSupported(void* p, int t) { return t == 0 || t == 1; }
 EXPORT void* CSharp_IBrasatecDisplayBetaProxy_createDisplayElement(void* p, int type) {

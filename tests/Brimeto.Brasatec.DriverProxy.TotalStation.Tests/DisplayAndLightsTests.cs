@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Runtime.InteropServices;
 using Brimeto.Brasatec.Interfaces.Display;
 using Brimeto.Brasatec.Interfaces.StatusLight;
 using Brimeto.Brasatec.Interfaces.TotalStation;
@@ -22,6 +23,38 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Tests
 
             Assert.True(display.GetIllumination());
             Assert.Equal("Station 1", text.Text);
+            sensor.Disconnect();
+        }
+
+        // Presses a key of the stand-in instrument (ButtonTypeProxy value).
+        [DllImport("Brimeto.Brasatec.CSWrapped.TotalStation")]
+        private static extern void BrasatecStandIn_pressButton(int button);
+
+        private class Keys : IButtonListener
+        {
+            public ButtonType? Down;
+            public readonly System.Threading.ManualResetEventSlim Up = new System.Threading.ManualResetEventSlim();
+
+            public void OnButtonDown(ButtonType type) { Down = type; }
+
+            public void OnButtonLongPressed(ButtonType type) { }
+
+            public void OnButtonUp(ButtonType type) { Up.Set(); }
+        }
+
+        [Fact]
+        public void AButtonPressedOnTheInstrumentReachesTheHostsListener()
+        {
+            ISensor sensor = Instrument.Connect();
+            var display = sensor.GetInterface<IBrasatecDisplayBeta>();
+            var keys = new Keys();
+            display.SetButtonListener(keys);
+
+            BrasatecStandIn_pressButton(4);
+
+            Assert.True(keys.Up.Wait(5000));
+            Assert.Equal(ButtonType.Side, keys.Down);
+            display.SetButtonListener(display.DefaultButtonListener);
             sensor.Disconnect();
         }
 
