@@ -30,7 +30,8 @@ Container* makeObservations(bool withDistance, bool& distanceValid) {
     auto* c = new Container();
     bool coarse = s.measMode == 1;
     Observation* a = obs(OT_ANGLE);
-    a->angles = Angles(readHz(), s.v);
+    // The compensator corrects the vertical reading for the tilt along the line of sight.
+    a->angles = Angles(readHz(), s.compensatorEnabled ? s.v : s.v + s.tiltSighting - s.tiltOffsetSighting);
     c->obs.push_back(a);
     double ap = coarse ? 15e-6 : 4.7e-6;                      // angle precision (rad)
     c->obs.push_back(obs(OT_ANGLE_PRECISION, ap, ap));

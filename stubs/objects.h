@@ -61,8 +61,9 @@ struct TurnSettings : bst::Obj {
 
 struct JoyTurn : bst::Obj {       // IJoystickTurnProxy family
     int type = 0;                 // 0 variable direction, 1 preset direction
-    int preset = 0;
-    double speed = 0.0;
+    int preset = 0;               // DirectionPresetProxy; 8 stop
+    double speed = 0.0;           // preset speed, or horizontal speed of a variable direction turn
+    double vSpeed = 0.0;          // vertical speed of a variable direction turn
 };
 
 struct SearchParam : bst::Obj {   // ISearchParameterProxy family

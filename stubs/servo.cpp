@@ -221,10 +221,10 @@ FEATURE_NODEL(IBrasatecJoystickProxy)
 EXPORT void CSharp_IBrasatecJoystickProxy_addTurningStateChangedListener(void* p, void* l) { if (feat(p, IT_JOYSTICK)) addListener(state().listeners["turningState"], l); }
 EXPORT void CSharp_IBrasatecJoystickProxy_removeTurningStateChangedListener(void* p, void* l) { if (feat(p, IT_JOYSTICK)) removeListener(state().listeners["turningState"], l); }
 EXPORT int CSharp_IBrasatecJoystickProxy_getTurningState(void* p) { return state().turningState; }
-EXPORT void* CSharp_IBrasatecJoystickProxy_listSupportedTurnTypes(void* p) { return intVec({1}); }
-EXPORT bool CSharp_IBrasatecJoystickProxy_isTurnTypeSupported(void* p, int t) { return t == 1; }
+EXPORT void* CSharp_IBrasatecJoystickProxy_listSupportedTurnTypes(void* p) { return intVec({0, 1}); }
+EXPORT bool CSharp_IBrasatecJoystickProxy_isTurnTypeSupported(void* p, int t) { return t == 0 || t == 1; }
 EXPORT void* CSharp_IBrasatecJoystickProxy_createTurn(void* p, int type) {
-    if (type != 1) { raiseArg(ARGUMENT_OUT_OF_RANGE, "joystick turn type not supported", "type"); return nullptr; }
+    if (type != 0 && type != 1) { raiseArg(ARGUMENT_OUT_OF_RANGE, "joystick turn type not supported", "type"); return nullptr; }
     auto* t = new JoyTurn();
     t->type = type;
     return t;
@@ -249,17 +249,20 @@ EXPORT void CSharp_IBrasatecJoystickProxy_stopJoystick(void* p) {
     Instrument& s = state();
     s.turningState = 2;
     notifyState("turningState", 2);
-    // move by speed * elapsed time in the preset direction (0 up, clockwise in steps of 45 degrees)
+    // move by speed * elapsed time in the preset direction (0 up, clockwise in steps of 45 degrees, 8
+    // stop), or by the horizontal and vertical speeds of a variable direction turn (vertical up)
     double t = std::chrono::duration<double>(std::chrono::steady_clock::now() - g_joyStart).count();
-    double step = g_joyTurn.speed * t, dir = g_joyTurn.preset * PI / 4;
-    double hz = readHz() + step * std::sin(dir), v = s.v - step * std::cos(dir) * (s.face == 0 ? 1 : -1);
+    double dir = g_joyTurn.preset * PI / 4, stop = g_joyTurn.preset == 8 ? 0.0 : 1.0;
+    double dHz = g_joyTurn.type == 1 ? stop * g_joyTurn.speed * std::sin(dir) : g_joyTurn.speed;
+    double dUp = g_joyTurn.type == 1 ? stop * g_joyTurn.speed * std::cos(dir) : g_joyTurn.vSpeed;
+    double hz = readHz() + dHz * t, v = s.v - dUp * t * (s.face == 0 ? 1 : -1);
     v = std::min(std::max(v, 0.01), 2 * PI - 0.01);
     setAngles(hz, v);
 }
 EXPORT int CSharp_IJoystickTurnPresetDirectionProxy_getDirectionPreset(void* p) { TS_NEED(p, 0); return H<JoyTurn>(p)->preset; }
 EXPORT void CSharp_IJoystickTurnPresetDirectionProxy_setDirectionPreset(void* p, int d) {
     TS_NEED(p, );
-    if (d < 0 || d > 7) { raiseArg(ARGUMENT_OUT_OF_RANGE, "direction preset not supported", "directionPreset"); return; }
+    if (d < 0 || d > 8) { raiseArg(ARGUMENT_OUT_OF_RANGE, "direction preset not supported", "directionPreset"); return; }
     H<JoyTurn>(p)->preset = d;
 }
 EXPORT double CSharp_IJoystickTurnPresetDirectionProxy_getSpeed(void* p) { TS_NEED(p, 0.0); return H<JoyTurn>(p)->speed; }

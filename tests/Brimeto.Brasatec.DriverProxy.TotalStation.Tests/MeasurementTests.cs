@@ -1,6 +1,7 @@
 using System.Linq;
 using Brimeto.Brasatec.DriverCommon.Interfaces.Servo;
 using Brimeto.Brasatec.Interfaces.Servo;
+using Brimeto.Brasatec.Interfaces.TotalStation;
 using Brimeto.Brasatec.Interfaces.TotalStation.Observations;
 using Xunit;
 
@@ -48,6 +49,18 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Tests
             TurnTo(sensor, TargetHz + 0.5, TargetV);
 
             Assert.Throws<InvalidMeasurementException>(() => Measure(sensor));
+            sensor.Disconnect();
+        }
+
+        [Fact]
+        public void ReadsPressureAndTheAtmosphericCorrection()
+        {
+            ISensor sensor = Instrument.Connect();
+
+            Assert.InRange(sensor.GetInterface<IBrasatecPressure>().GetPressure(), 500.0, 1100.0);
+            var ppm = sensor.GetInterface<IBrasatecPpmCorrectionParameter>();
+            Assert.InRange(ppm.RefractiveIndex, 1.0001, 1.0005);
+            Assert.True(ppm.CarrierWaveLength > 0);
             sensor.Disconnect();
         }
     }

@@ -1,0 +1,62 @@
+using System;
+using Brimeto.Brasatec.DriverCommon.Interfaces.Joystick;
+using Brimeto.Brasatec.Interfaces.Joystick;
+using Brimeto.Brasatec.Interfaces.TotalStation;
+using Xunit;
+
+namespace Brimeto.Brasatec.DriverProxy.TotalStation.Tests
+{
+    public class ServoTests
+    {
+        [Fact]
+        public void ChangingFaceMovesTheAnglesToTheOtherFace()
+        {
+            ISensor sensor = Instrument.Connect();
+            MeasurementTests.TurnTo(sensor, 1.0, 1.4);
+            var face = sensor.GetInterface<IBrasatecFace>();
+            Assert.Equal(InstrumentFace.Face1, face.GetFace());
+
+            face.ChangeFace();
+
+            Assert.Equal(InstrumentFace.Face2, face.GetFace());
+            SphericalAngles idle = sensor.GetInterface<IBrasatecIdleAngles>().GetIdleAngles();
+            Assert.Equal(1.0 + Math.PI, idle.HorizontalAngle, 6);
+            Assert.Equal(2 * Math.PI - 1.4, idle.VerticalAngle, 6);
+            face.ChangeFace();
+            sensor.Disconnect();
+        }
+
+        [Fact]
+        public void HorizontalAngleOffsetIsAppliedToTheReadings()
+        {
+            ISensor sensor = Instrument.Connect();
+            var adjustment = sensor.GetInterface<IBrasatecHorizontalAngleAdjustment>();
+            MeasurementTests.TurnTo(sensor, 1.0, 1.4);
+
+            adjustment.SetHorizontalAngleOffset(0.25);
+
+            Assert.Equal(0.25, adjustment.GetHorizontalAngleOffset(), 9);
+            Assert.Equal(1.25, sensor.GetInterface<IBrasatecIdleAngles>().GetIdleAngles().HorizontalAngle, 6);
+            adjustment.SetHorizontalAngleOffset(0.0);
+            sensor.Disconnect();
+        }
+
+        [Fact]
+        public void JoystickTurnsInAPresetDirectionUntilStopped()
+        {
+            ISensor sensor = Instrument.Connect();
+            var joystick = sensor.GetInterface<IBrasatecJoystick>();
+            var turn = (JoystickTurnPresetDirection)joystick.CreateTurn(JoystickTurnType.PresetDirection);
+            turn.Preset = DirectionPreset.Right;
+            turn.Speed = turn.MaximumSpeed / 2;
+
+            joystick.StartJoystick(turn);
+            Assert.Equal(TurningState.Turning, joystick.TurningState);
+            joystick.StopJoystick();
+
+            Assert.Equal(TurningState.NotTurning, joystick.TurningState);
+            Assert.Throws<ArgumentOutOfRangeException>(() => turn.Speed = turn.MaximumSpeed * 2);
+            sensor.Disconnect();
+        }
+    }
+}
