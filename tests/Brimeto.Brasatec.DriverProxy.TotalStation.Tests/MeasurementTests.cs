@@ -1,5 +1,6 @@
 using System.Linq;
 using Brimeto.Brasatec.DriverCommon.Interfaces.Servo;
+using Brimeto.Brasatec.DriverCommon.Interfaces.TotalStation.Observations;
 using Brimeto.Brasatec.Interfaces.Servo;
 using Brimeto.Brasatec.Interfaces.TotalStation;
 using Brimeto.Brasatec.Interfaces.TotalStation.Observations;
@@ -49,6 +50,22 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Tests
             TurnTo(sensor, TargetHz + 0.5, TargetV);
 
             Assert.Throws<InvalidMeasurementException>(() => Measure(sensor));
+            sensor.Disconnect();
+        }
+
+        [Fact]
+        public void TheDistancePrecisionParameterSetsTheReportedPrecision()
+        {
+            ISensor sensor = Instrument.Connect();
+            TurnTo(sensor, TargetHz, TargetV);
+            var measurement = sensor.GetInterface<IBrasatecMeasurement>();
+            var precision = (MeasurementParameterDistancePrecision)measurement.CreateMeasurementParameter(MeasurementParameterType.DistancePrecision);
+            precision.StandardDeviation = 0.005;
+
+            var observations = measurement.Measure(new MeasurementSettings(MeasurementType.AnglesAndDistance, new IMeasurementParameter[] { precision }));
+
+            Assert.Equal(0.005, observations.Observations.OfType<DistancePrecisionObservation>().Single().SlopeDistancePrecision, 9);
+            Assert.ThrowsAny<System.ArgumentException>(() => precision.StandardDeviation = precision.StandardDeviationMaxLimit * 2);
             sensor.Disconnect();
         }
 

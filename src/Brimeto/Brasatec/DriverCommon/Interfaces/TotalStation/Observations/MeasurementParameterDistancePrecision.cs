@@ -7,9 +7,14 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.TotalStation.Observations
     /// </summary>
     public abstract class MeasurementParameterDistancePrecision : IMeasurementParameter
     {
+        private double standardDeviation;
+
+        /// <summary>
+        /// Sets the field, not the virtual property: a derived class is not set up yet.
+        /// </summary>
         protected MeasurementParameterDistancePrecision(double standardDeviation, double standardDeviationMinLimit, double standardDeviationMaxLimit)
         {
-            this.StandardDeviation = standardDeviation;
+            this.standardDeviation = standardDeviation;
             this.StandardDeviationMinLimit = standardDeviationMinLimit;
             this.StandardDeviationMaxLimit = standardDeviationMaxLimit;
         }
@@ -17,7 +22,11 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.TotalStation.Observations
         /// <summary>
         /// Gets or sets the standard deviation.
         /// </summary>
-        public virtual double StandardDeviation { get; set; }
+        public virtual double StandardDeviation
+        {
+            get { return this.standardDeviation; }
+            set { this.standardDeviation = value; }
+        }
 
         public double StandardDeviationMinLimit { get; private set; }
 
