@@ -1,5 +1,7 @@
 using System;
 using Brimeto.Brasatec.DriverCommon.Interfaces.Joystick;
+using Brimeto.Brasatec.DriverCommon.Interfaces.Servo;
+using Brimeto.Brasatec.Interfaces.Servo;
 using Brimeto.Brasatec.Interfaces.Joystick;
 using Brimeto.Brasatec.Interfaces.TotalStation;
 using Xunit;
@@ -8,6 +10,27 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Tests
 {
     public class ServoTests
     {
+        [Fact]
+        public void TurnsWithASpeedFeatureAndReportsTheTurnToState()
+        {
+            ISensor sensor = Instrument.Connect();
+            var servo = sensor.GetInterface<IBrasatecServo>();
+            var angles = (TurnToParameterAngle)servo.CreateTurnToParameter(TurnToParameterType.Angle);
+            angles.Angles = new SphericalAngles(2.0, 1.3);
+            var speed = (TurnToFeatureSpeed)servo.CreateTurnToFeature(TurnToFeatureType.Speed);
+            speed.Speed = speed.MaximumSpeed;
+            var finished = new System.Threading.ManualResetEventSlim();
+            servo.TurnToStateChanged += (s, e) => { if (e.TurnToState == TurnToState.NotTurning) finished.Set(); };
+
+            servo.TurnTo(new TurnToSettings(angles, new ITurnToFeature[] { speed }));
+
+            Assert.True(finished.Wait(5000));
+            SphericalAngles idle = sensor.GetInterface<IBrasatecIdleAngles>().GetIdleAngles();
+            Assert.Equal(2.0, idle.HorizontalAngle, 6);
+            Assert.Equal(1.3, idle.VerticalAngle, 6);
+            sensor.Disconnect();
+        }
+
         [Fact]
         public void ChangingFaceMovesTheAnglesToTheOtherFace()
         {
