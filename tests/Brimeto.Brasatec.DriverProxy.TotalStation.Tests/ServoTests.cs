@@ -65,6 +65,24 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Tests
         }
 
         [Fact]
+        public void StreamsIdleAnglesAsTheInstrumentTurnsAndFocuses()
+        {
+            ISensor sensor = Instrument.Connect();
+            var idle = sensor.GetInterface<IBrasatecIdleAngles>();
+            var streamed = new System.Threading.ManualResetEventSlim();
+            idle.IdleAnglesChanged += (s, e) => streamed.Set();
+            idle.StartStreamingIdleAngles();
+
+            MeasurementTests.TurnTo(sensor, 0.5, 1.5);
+            sensor.GetInterface<IBrasatecServoFocus>().SetFocusDistance(25.0);
+
+            Assert.True(streamed.Wait(5000));
+            idle.StopStreamingIdleAngles();
+            Assert.Throws<ArgumentException>(() => sensor.GetInterface<IBrasatecServoFocus>().SetFocusDistance(-1.0));
+            sensor.Disconnect();
+        }
+
+        [Fact]
         public void JoystickTurnsInAPresetDirectionUntilStopped()
         {
             ISensor sensor = Instrument.Connect();
