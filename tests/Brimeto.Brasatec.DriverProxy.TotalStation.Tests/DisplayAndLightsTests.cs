@@ -26,6 +26,39 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Tests
             sensor.Disconnect();
         }
 
+        // An uncompressed 24-bit bitmap of the given size, bottom row first, all black.
+        private static System.IO.MemoryStream Bitmap(int width, int height)
+        {
+            int pitch = (width * 24 + 31) / 32 * 4;
+            var bytes = new byte[54 + pitch * height];
+            bytes[0] = (byte)'B';
+            bytes[1] = (byte)'M';
+            System.BitConverter.GetBytes(bytes.Length).CopyTo(bytes, 2);
+            System.BitConverter.GetBytes(54).CopyTo(bytes, 10);
+            System.BitConverter.GetBytes(40).CopyTo(bytes, 14);
+            System.BitConverter.GetBytes(width).CopyTo(bytes, 18);
+            System.BitConverter.GetBytes(height).CopyTo(bytes, 22);
+            System.BitConverter.GetBytes((short)1).CopyTo(bytes, 26);
+            System.BitConverter.GetBytes((short)24).CopyTo(bytes, 28);
+            return new System.IO.MemoryStream(bytes);
+        }
+
+        [Fact]
+        public void ShowsABitmapThatFitsTheScreen()
+        {
+            ISensor sensor = Instrument.Connect();
+            var display = sensor.GetInterface<IBrasatecDisplayBeta>();
+            var picture = (IDisplayElementBitmap)display.CreateDisplayElement(DisplayElementType.Bitmap);
+            var stream = Bitmap(16, 8);
+
+            picture.Bitmap = stream;
+            display.UpdateDisplay(new IDisplayElement[] { picture });
+
+            Assert.Same(stream, picture.Bitmap);
+            Assert.Throws<System.ArgumentOutOfRangeException>(() => picture.Bitmap = Bitmap(picture.MaxBitmapWidth + 1, 8));
+            sensor.Disconnect();
+        }
+
         // Presses a key of the stand-in instrument (ButtonTypeProxy value).
         [DllImport("Brimeto.Brasatec.CSWrapped.TotalStation")]
         private static extern void BrasatecStandIn_pressButton(int button);
