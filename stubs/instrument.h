@@ -1,6 +1,6 @@
 // Stand-in for the instrument's native driver (not the real driver).
 // Shared C++ API of the stand-in: the one instrument state (kept in the Common library), handle and
-// listener helpers, error helpers and the vector types. Helpers only add to this file, never rename.
+// listener helpers, error helpers and the vector types.
 #pragma once
 #include <algorithm>
 #include <cmath>
@@ -228,10 +228,6 @@ bst::Feature* feature(void* iface, int type);   // iface if it is of that type, 
 #define TS_NEED(p, ret) do { if (!(p)) { ts::raiseArg(ts::ARGUMENT_NULL, "null handle", #p); return ret; } } while (0)
 
 // ---- vector entry point macros ------------------------------------------------------------------
-// Ownership of entry points between the two helper files (to avoid duplicate symbols):
-//   S1 (core.cpp, vectors.cpp, ...): every *Vector entry point except DisplayElementVector, and
-//   ITiltObservationProxy_* (part of the observation object, see Observation in measure code).
-//   S2 (features*.cpp): DisplayElementVector (use BST_PTR_VECTOR below) and its other features.
 #define BST_VEC_ARG(p, ret) do { if (!(p)) { ts::raiseArg(ts::ARGUMENT_NULL, "null vector", "self"); return ret; } } while (0)
 #define BST_VEC_IDX(cond, ret) do { if (!(cond)) { ts::raiseArg(ts::ARGUMENT_OUT_OF_RANGE, "index out of range", "index"); return ret; } } while (0)
 
@@ -314,4 +310,3 @@ bst::Feature* feature(void* iface, int type);   // iface if it is of that type, 
         BST_VEC_ARG(p, false); auto& v = *N##_v(p); auto it = std::find(v.begin(), v.end(), x);       \
         return it == v.end() ? false : (v.erase(it), true); }
 
-// ---- S2 additions (helper S2 appends here) ------------------------------------------------------

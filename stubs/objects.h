@@ -97,7 +97,7 @@ struct ObsEvent : bst::Event {    // events carrying a container (owned) and ang
     ~ObsEvent() override { delete container; delete exception; }
 };
 
-// shared helpers between the S1 files
+// shared by the measurement, servo, search, target and tracking files
 Container* makeObservations(bool withDistance, bool& distanceValid);   // read the instrument now
 void setAngles(double hz, double v);           // move the telescope (reading coordinates), notify
 double readHz();                               // horizontal reading incl. adjustment

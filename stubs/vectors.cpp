@@ -1,5 +1,5 @@
 // Stand-in for the instrument's native driver (not the real driver).
-// Vector entry points (enum vectors and object vectors); DisplayElementVector is in the S2 files.
+// Vector entry points (enum vectors and object vectors); DisplayElementVector is in display.cpp.
 #include "instrument.h"
 
 BST_INT_VECTOR(Brimeto360CheckIdModeVector, new_Brimeto360CheckIdModeVector)
