@@ -44,6 +44,11 @@ Feature* feature(void* iface, int type) {
     Feature* f = H<Feature>(iface);
     return f->type == type ? f : nullptr;
 }
+Feature* feat(void* iface, int type) {
+    Feature* f = feature(iface, type);
+    if (!f) raiseArg(ARGUMENT_NULL, "interface handle of another type", "self");
+    return f;
+}
 } // namespace ts
 
 EXPORT void SWIGRegisterExceptionCallbacks_BrimetoBrasatecTotalStation(

@@ -9,7 +9,6 @@ static const int SCREEN_W = 128, SCREEN_H = 64;   // pixels
 static const int CHAR_W = 6, CHAR_H = 8;           // fixed-size font cell
 static const int KIND_ELEM = 0x4445;               // Obj::kind of display elements
 
-#define DEL(N) EXPORT void CSharp_delete_##N(void* p) { del(p); }
 
 namespace {
 struct Point : Obj { int x = 0, y = 0; };
@@ -27,11 +26,6 @@ struct Elem : Obj {
 
 static std::vector<Elem> g_shown;   // elements of the last updateDisplay (copies)
 
-static Feature* feat(void* p) {
-    Feature* f = ts::feature(p, IT_DISPLAY);
-    if (!f) raiseArg(ARGUMENT_NULL, "interface handle of another type", "self");
-    return f;
-}
 static Elem* elem(void* p, int type = -1) {
     if (!p) { raiseArg(ARGUMENT_NULL, "null handle", "self"); return nullptr; }
     auto* e = H<Elem>(p);
@@ -188,9 +182,9 @@ EXPORT void CSharp_IButtonListenerProxy_onButtonUp(void* p, int b) { buttonActio
 EXPORT void* CSharp_IBrasatecDisplayBetaProxy_getBrasatecDisplayBeta(void* i) { return ts::feature(i, IT_DISPLAY); }
 EXPORT void* CSharp_IBrasatecDisplayBetaProxyUpcast(void* p) { return p; }
 EXPORT void CSharp_delete_IBrasatecDisplayBetaProxy(void* p) {}   /* owned by the sensor */
-EXPORT void* CSharp_IBrasatecDisplayBetaProxy_getDefaultButtonListener(void* p) { return feat(p) ? defaultListener() : nullptr; }
+EXPORT void* CSharp_IBrasatecDisplayBetaProxy_getDefaultButtonListener(void* p) { return feat(p, IT_DISPLAY) ? defaultListener() : nullptr; }
 EXPORT void CSharp_IBrasatecDisplayBetaProxy_setButtonListener(void* p, void* l) {
-    if (!feat(p)) return;
+    if (!feat(p, IT_DISPLAY)) return;
     ListenerList& list = state().listeners["button"];   // the one listener buttons are reported to
     list.clear();
     if (l && l != defaultListener()) list.push_back(l);
@@ -206,14 +200,14 @@ EXPORT void BrasatecStandIn_pressButton(int button) {
 EXPORT void* CSharp_IBrasatecDisplayBetaProxy_listSupportedElementTypes(void* p) { return intVec({0, 1}); }
 EXPORT bool CSharp_IBrasatecDisplayBetaProxy_isSupported(void* p, int t) { return t == 0 || t == 1; }
 EXPORT void* CSharp_IBrasatecDisplayBetaProxy_createDisplayElement(void* p, int type) {
-    if (!feat(p)) return nullptr;
+    if (!feat(p, IT_DISPLAY)) return nullptr;
     if (type != 0 && type != 1) return nullptr;   // not supported: no element
     auto* e = new Elem();
     e->type = type;
     return e;
 }
 EXPORT void CSharp_IBrasatecDisplayBetaProxy_updateDisplay(void* p, void* v) {
-    if (!feat(p)) return;
+    if (!feat(p, IT_DISPLAY)) return;
     TS_NEED_CONN();
     if (!v) { raiseArg(ARGUMENT_NULL, "null vector", "displayElements"); return; }
     std::vector<Elem> shown;
@@ -226,18 +220,18 @@ EXPORT void CSharp_IBrasatecDisplayBetaProxy_updateDisplay(void* p, void* v) {
     publish();
 }
 EXPORT void CSharp_IBrasatecDisplayBetaProxy_clearDisplay(void* p) {
-    if (!feat(p)) return;
+    if (!feat(p, IT_DISPLAY)) return;
     TS_NEED_CONN();
     g_shown.clear();
     publish();
 }
 EXPORT bool CSharp_IBrasatecDisplayBetaProxy_getIllumination(void* p) {
-    if (!feat(p)) return false;
+    if (!feat(p, IT_DISPLAY)) return false;
     TS_NEED_CONN(false);
     return state().displayIllumination;
 }
 EXPORT void CSharp_IBrasatecDisplayBetaProxy_setIllumination(void* p, bool on) {
-    if (!feat(p)) return;
+    if (!feat(p, IT_DISPLAY)) return;
     TS_NEED_CONN();
     state().displayIllumination = on;
 }

@@ -7,15 +7,8 @@
 using namespace bst;
 using namespace ts;
 
-#define DEL(N) EXPORT void CSharp_delete_##N(void* p) { del(p); }
-#define NODEL(N) EXPORT void CSharp_delete_##N(void* p) {}   /* owned by the sensor */
 #define UPCAST(N) EXPORT void* CSharp_##N##_SWIGUpcast(void* p) { return p; }
 
-static Feature* feat(void* p, int type) {
-    Feature* f = ts::feature(p, type);
-    if (!f) raiseArg(ARGUMENT_NULL, "interface handle of another type", "self");
-    return f;
-}
 static double& counter(const char* name, double def) {   // state().num value, set to def on first use
     auto& n = state().num;
     auto it = n.find(name);
@@ -28,7 +21,7 @@ static double nowEpoch() {
 // ---- startup configuration (StartupModeProxy 0..3, stored in num["startupMode"]) ----------------
 BST_INT_VECTOR(StartupModeVector, new_StartupModeVector)
 EXPORT void* CSharp_IBrasatecStartupConfigurationProxy_getBrasatecStartupConfiguration(void* i) { return ts::feature(i, IT_STARTUP); }
-NODEL(IBrasatecStartupConfigurationProxy)
+FEATURE_NODEL(IBrasatecStartupConfigurationProxy)
 UPCAST(IBrasatecStartupConfigurationProxy)
 EXPORT void* CSharp_IBrasatecStartupConfigurationProxy_listSupportedStartupModes(void* p) { return intVec({0, 1, 2, 3}); }
 EXPORT int CSharp_IBrasatecStartupConfigurationProxy_getStartupMode(void* p) {
@@ -76,7 +69,7 @@ static bool infoOf(void* p, std::initializer_list<int> types) {
     return false;
 }
 EXPORT void* CSharp_IBrasatecServiceInfoProxy_getBrasatecServiceInfo(void* i) { return ts::feature(i, IT_INFO); }
-NODEL(IBrasatecServiceInfoProxy)
+FEATURE_NODEL(IBrasatecServiceInfoProxy)
 UPCAST(IBrasatecServiceInfoProxy)
 EXPORT void* CSharp_IBrasatecServiceInfoProxy_getInfo(void* p, int type) {   // kept by the feature
     Feature* f = feat(p, IT_INFO);
@@ -129,7 +122,7 @@ EXPORT int CSharp_LinkQualityEventProxy_getQuality(void* p) { TS_NEED(p, 0); ret
 DEL(LinkQualityEventProxy)
 
 EXPORT void* CSharp_IBrasatecCommunicationQualityBetaProxy_getBrasatecCommunicationQualityBeta(void* i) { return ts::feature(i, IT_COMMUNICATION_QUALITY); }
-NODEL(IBrasatecCommunicationQualityBetaProxy)
+FEATURE_NODEL(IBrasatecCommunicationQualityBetaProxy)
 UPCAST(IBrasatecCommunicationQualityBetaProxy)
 EXPORT void CSharp_IBrasatecCommunicationQualityBetaProxy_addLinkQualityListener(void* p, void* l) {
     if (!feat(p, IT_COMMUNICATION_QUALITY)) return;
@@ -169,7 +162,7 @@ EXPORT void* CSharp_IBrasatecTemperatureProxy_getBrasatecTemperature(void* i) {
     Feature* f = ts::feature(i, IT_PRESSURE);
     return f ? f : ts::feature(i, IT_WEATHERCORRECTION);
 }
-NODEL(IBrasatecTemperatureProxy)
+FEATURE_NODEL(IBrasatecTemperatureProxy)
 UPCAST(IBrasatecTemperatureProxy)
 EXPORT double CSharp_IBrasatecTemperatureProxy_getTemperature(void* p) {
     if (!ts::feature(p, IT_PRESSURE) && !feat(p, IT_WEATHERCORRECTION)) return 0.0;
@@ -177,7 +170,7 @@ EXPORT double CSharp_IBrasatecTemperatureProxy_getTemperature(void* p) {
     return state().temperature;
 }
 EXPORT void* CSharp_IBrasatecPressureProxy_getBrasatecPressure(void* i) { return ts::feature(i, IT_PRESSURE); }
-NODEL(IBrasatecPressureProxy)
+FEATURE_NODEL(IBrasatecPressureProxy)
 UPCAST(IBrasatecPressureProxy)
 EXPORT double CSharp_IBrasatecPressureProxy_getPressure(void* p) {
     if (!feat(p, IT_PRESSURE)) return 0.0;
@@ -185,7 +178,7 @@ EXPORT double CSharp_IBrasatecPressureProxy_getPressure(void* p) {
     return state().pressure;
 }
 EXPORT void* CSharp_IBrasatecPpmCorrectionParameterProxy_getBrasatecPpmCorrectionParameter(void* i) { return ts::feature(i, IT_WEATHERCORRECTION); }
-NODEL(IBrasatecPpmCorrectionParameterProxy)
+FEATURE_NODEL(IBrasatecPpmCorrectionParameterProxy)
 UPCAST(IBrasatecPpmCorrectionParameterProxy)
 EXPORT double CSharp_IBrasatecPpmCorrectionParameterProxy_getCarrierWaveLength(void* p) {
     if (!feat(p, IT_WEATHERCORRECTION)) return 0.0;

@@ -221,9 +221,12 @@ void raiseInvalidTracking(bool hzInvalid, bool vInvalid, bool distInvalid);
 void raiseDriver(const char* message);      // Common callback with this module's id
 bool requireConnected();                    // raises invalidOperation "not connected" if not
 bst::Feature* feature(void* iface, int type);   // iface if it is of that type, else 0
+bst::Feature* feat(void* iface, int type);      // the same, raising an argument error when it is not
 } // namespace ts
 
 // Common shapes for entry points.
+#define DEL(N) EXPORT void CSharp_delete_##N(void* p) { bst::del(p); }
+#define FEATURE_NODEL(N) EXPORT void CSharp_delete_##N(void* p) {}   /* owned by the sensor */
 #define TS_NEED_CONN(ret) do { if (!ts::requireConnected()) return ret; } while (0)
 #define TS_NEED(p, ret) do { if (!(p)) { ts::raiseArg(ts::ARGUMENT_NULL, "null handle", #p); return ret; } } while (0)
 

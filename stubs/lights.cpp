@@ -10,8 +10,6 @@ static const int LIGHT_TYPES = 4;                  // StatusLightTypeProxy: red,
 static const int LIGHT_STATES = 7;                 // StatusLightStateProxy: Off .. OnIfUnLocked
 static const int CHANNEL_MIN = 1, CHANNEL_MAX = 16, NETWORK_MIN = 0, NETWORK_MAX = 255;
 
-#define DEL(N) EXPORT void CSharp_delete_##N(void* p) { del(p); }
-#define FEATURE_NODEL(N) EXPORT void CSharp_delete_##N(void* p) {}   /* owned by the sensor */
 
 namespace {
 struct LightCfg : Obj {           // IStatusLightConfigurationProxy
@@ -24,11 +22,6 @@ struct RadioCfg : Obj {           // IRadioConfigurationTSProxy
 };
 } // namespace
 
-static Feature* feat(void* p, int type) {
-    Feature* f = ts::feature(p, type);
-    if (!f) raiseArg(ARGUMENT_NULL, "interface handle of another type", "self");
-    return f;
-}
 static bool inRange(int v, int lo, int hi, const char* what, const char* param) {
     if (v >= lo && v <= hi) return true;
     raiseArg(ARGUMENT_OUT_OF_RANGE, (std::string(what) + " out of range " + std::to_string(lo) + ".." + std::to_string(hi)).c_str(), param);

@@ -53,7 +53,6 @@ Container* makeObservations(bool withDistance, bool& distanceValid) {
 }
 } // namespace ts
 
-#define DEL(N) EXPORT void CSharp_delete_##N(void* p) { del(p); }
 #define OBS_GET(N, F, TYPE) EXPORT void* CSharp_ITSObservationProxy_##N(void* p) { \
     return p && H<Observation>(p)->type == TYPE ? p : nullptr; }
 #define OBS_D(N, EXPR) EXPORT double CSharp_##N(void* p) { TS_NEED(p, 0.0); auto* o = H<Observation>(p); return EXPR; }

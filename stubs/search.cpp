@@ -10,7 +10,6 @@ using namespace ts;
 enum { SPT_RELATIVE = 0, SPT_HORIZONTAL = 1, SPT_ABSOLUTE = 2, SPT_MODE = 3, SPT_VIEW = 4, SPT_TARGET_MODE = 5 };
 static const double MIN_WINDOW = 0.01, MAX_HZ_WINDOW = 2 * PI, MAX_V_WINDOW = PI / 2;
 
-#define DEL(N) EXPORT void CSharp_delete_##N(void* p) { del(p); }
 #define SP_AS(N, T) EXPORT void* CSharp_ISearchParameterProxy_##N(void* p) { return p && H<SearchParam>(p)->type == T ? p : nullptr; }
 #define SP_D(N, F) EXPORT double CSharp_##N(void* p) { TS_NEED(p, 0.0); return H<SearchParam>(p)->F; }
 #define SP_CONST(N, V) EXPORT double CSharp_##N(void* p) { return V; }
@@ -132,11 +131,6 @@ static bool runSearch(const std::vector<SearchParam*>& ps, bool turn, const char
     return found;
 }
 
-static Feature* feat(void* p, int type) {
-    Feature* f = ts::feature(p, type);
-    if (!f) raiseArg(ARGUMENT_NULL, "interface handle of another type", "self");
-    return f;
-}
 
 // ---- single search --------------------------------------------------------------------------
 EXPORT void* CSharp_IBrasatecSearchProxy_getBrasatecSearch(void* i) { return ts::feature(i, IT_SEARCH); }

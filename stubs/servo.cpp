@@ -9,14 +9,7 @@ using namespace ts;
 
 static const double MAX_SPEED = 0.8;   // rad/s, turn and joystick limit
 
-#define DEL(N) EXPORT void CSharp_delete_##N(void* p) { del(p); }
-#define FEATURE_NODEL(N) EXPORT void CSharp_delete_##N(void* p) {}   /* owned by the sensor */
 
-static Feature* feat(void* p, int type) {
-    Feature* f = ts::feature(p, type);
-    if (!f) raiseArg(ARGUMENT_NULL, "interface handle of another type", "self");
-    return f;
-}
 
 namespace ts {
 double readHz() { return norm2pi(state().hz + state().hzAdjustment); }

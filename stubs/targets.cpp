@@ -5,15 +5,9 @@
 using namespace bst;
 using namespace ts;
 
-#define DEL(N) EXPORT void CSharp_delete_##N(void* p) { del(p); }
 #define T_I(N, F) EXPORT int CSharp_##N(void* p) { TS_NEED(p, 0); return H<Target>(p)->F; }
 #define T_D(N, F) EXPORT double CSharp_##N(void* p) { TS_NEED(p, 0.0); return H<Target>(p)->F; }
 
-static Feature* feat(void* p, int type) {
-    Feature* f = ts::feature(p, type);
-    if (!f) raiseArg(ARGUMENT_NULL, "interface handle of another type", "self");
-    return f;
-}
 static bool inRange(double x, double lo, double hi, const char* name) {
     if (x >= lo && x <= hi) return true;
     raiseArg(ARGUMENT_OUT_OF_RANGE, "value out of range", name);

@@ -6,14 +6,8 @@
 using namespace bst;
 using namespace ts;
 
-#define DEL(N) EXPORT void CSharp_delete_##N(void* p) { del(p); }
 #define UPCAST(N) EXPORT void* CSharp_##N##_SWIGUpcast(void* p) { return p; }
 
-static Feature* feat(void* p, int type) {
-    Feature* f = ts::feature(p, type);
-    if (!f) raiseArg(ARGUMENT_NULL, "interface handle of another type", "self");
-    return f;
-}
 
 // ---- level tilt (LevelTiltProxy): TiltStateProxy and the two tilt components (radians) ---------
 struct LevelTilt : Obj {
