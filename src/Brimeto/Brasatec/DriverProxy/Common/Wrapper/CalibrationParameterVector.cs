@@ -1,66 +1,15 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
 namespace Brimeto.Brasatec.DriverProxy.Common.Wrapper
 {
     /// <summary>
-    /// A native vector of ICalibrationParameterProxy, read by index.
+    /// A native vector of ICalibrationParameterProxy.
     /// </summary>
-    public class CalibrationParameterVector : IEnumerable<ICalibrationParameterProxy>, IDisposable
+    public class CalibrationParameterVector : CommonVector<ICalibrationParameterProxy>
     {
-        private HandleRef swigCPtr;
-        protected bool swigCMemOwn;
-
-        internal CalibrationParameterVector(IntPtr cPtr, bool cMemoryOwn)
+        internal CalibrationParameterVector(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn)
         {
-            swigCMemOwn = cMemoryOwn;
-            swigCPtr = new HandleRef(this, cPtr);
-        }
-
-        internal static HandleRef getCPtr(CalibrationParameterVector obj)
-        {
-            return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
-        }
-
-        ~CalibrationParameterVector()
-        {
-            Dispose();
-        }
-
-        public virtual void Dispose()
-        {
-            lock (this)
-            {
-                if (swigCPtr.Handle != IntPtr.Zero && swigCMemOwn)
-                {
-                    swigCMemOwn = false;
-                    BrimetoBrasatecCommonPINVOKE.CSharp_delete_CalibrationParameterVector(swigCPtr);
-                }
-                swigCPtr = new HandleRef(null, IntPtr.Zero);
-                GC.SuppressFinalize(this);
-            }
-        }
-
-        public int Count
-        {
-            get
-            {
-                int ret = (int)BrimetoBrasatecCommonPINVOKE.CSharp_CalibrationParameterVector_size(swigCPtr);
-            BrimetoBrasatecCommonPINVOKE.BrasatecExceptionHelper.ThrowPendingException();
-                return ret;
-            }
-        }
-
-        public ICalibrationParameterProxy this[int index]
-        {
-            get
-            {
-                ICalibrationParameterProxy ret = new ICalibrationParameterProxy(BrimetoBrasatecCommonPINVOKE.CSharp_CalibrationParameterVector_getitem(swigCPtr, index), false);
-            BrimetoBrasatecCommonPINVOKE.BrasatecExceptionHelper.ThrowPendingException();
-                return ret;
-            }
         }
 
         public CalibrationParameterVector() : this(BrimetoBrasatecCommonPINVOKE.CSharp_new_CalibrationParameterVector(), true)
@@ -68,62 +17,30 @@ namespace Brimeto.Brasatec.DriverProxy.Common.Wrapper
             BrimetoBrasatecCommonPINVOKE.BrasatecExceptionHelper.ThrowPendingException();
         }
 
+        internal static HandleRef getCPtr(CalibrationParameterVector obj)
+        {
+            return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.Handle;
+        }
+
+        protected override void Delete(HandleRef vector)
+        {
+            BrimetoBrasatecCommonPINVOKE.CSharp_delete_CalibrationParameterVector(vector);
+        }
+
+        protected override uint Size(HandleRef vector)
+        {
+            return BrimetoBrasatecCommonPINVOKE.CSharp_CalibrationParameterVector_size(vector);
+        }
+
+        protected override ICalibrationParameterProxy GetItem(HandleRef vector, int index)
+        {
+            return new ICalibrationParameterProxy(BrimetoBrasatecCommonPINVOKE.CSharp_CalibrationParameterVector_getitem(vector, index), false);
+        }
+
         public void Add(ICalibrationParameterProxy x)
         {
-            BrimetoBrasatecCommonPINVOKE.CSharp_CalibrationParameterVector_Add(swigCPtr, ICalibrationParameterProxy.getCPtr(x));
+            BrimetoBrasatecCommonPINVOKE.CSharp_CalibrationParameterVector_Add(Handle, ICalibrationParameterProxy.getCPtr(x));
             BrimetoBrasatecCommonPINVOKE.BrasatecExceptionHelper.ThrowPendingException();
-        }
-
-        IEnumerator<ICalibrationParameterProxy> IEnumerable<ICalibrationParameterProxy>.GetEnumerator()
-        {
-            return new CalibrationParameterVectorEnumerator(this);
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return new CalibrationParameterVectorEnumerator(this);
-        }
-
-        public CalibrationParameterVectorEnumerator GetEnumerator()
-        {
-            return new CalibrationParameterVectorEnumerator(this);
-        }
-
-        public sealed class CalibrationParameterVectorEnumerator : IEnumerator<ICalibrationParameterProxy>
-        {
-            private readonly CalibrationParameterVector collectionRef;
-            private int currentIndex = -1;
-
-            public CalibrationParameterVectorEnumerator(CalibrationParameterVector collection)
-            {
-                collectionRef = collection;
-            }
-
-            public ICalibrationParameterProxy Current
-            {
-                get { return collectionRef[currentIndex]; }
-            }
-
-            object IEnumerator.Current
-            {
-                get { return Current; }
-            }
-
-            public bool MoveNext()
-            {
-                if (currentIndex + 1 >= collectionRef.Count) return false;
-                currentIndex++;
-                return true;
-            }
-
-            public void Reset()
-            {
-                currentIndex = -1;
-            }
-
-            public void Dispose()
-            {
-            }
         }
     }
 }

@@ -1,113 +1,30 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
 namespace Brimeto.Brasatec.DriverProxy.Common.Wrapper
 {
     /// <summary>
-    /// A native vector of CalibrationTypeProxy, read by index.
+    /// A native vector of CalibrationTypeProxy.
     /// </summary>
-    public class CalibrationTypeVector : IEnumerable<CalibrationTypeProxy>, IDisposable
+    public class CalibrationTypeVector : CommonVector<CalibrationTypeProxy>
     {
-        private HandleRef swigCPtr;
-        protected bool swigCMemOwn;
-
-        internal CalibrationTypeVector(IntPtr cPtr, bool cMemoryOwn)
+        internal CalibrationTypeVector(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn)
         {
-            swigCMemOwn = cMemoryOwn;
-            swigCPtr = new HandleRef(this, cPtr);
         }
 
-        ~CalibrationTypeVector()
+        protected override void Delete(HandleRef vector)
         {
-            Dispose();
+            BrimetoBrasatecCommonPINVOKE.CSharp_delete_CalibrationTypeVector(vector);
         }
 
-        public virtual void Dispose()
+        protected override uint Size(HandleRef vector)
         {
-            lock (this)
-            {
-                if (swigCPtr.Handle != IntPtr.Zero && swigCMemOwn)
-                {
-                    swigCMemOwn = false;
-                    BrimetoBrasatecCommonPINVOKE.CSharp_delete_CalibrationTypeVector(swigCPtr);
-                }
-                swigCPtr = new HandleRef(null, IntPtr.Zero);
-                GC.SuppressFinalize(this);
-            }
+            return BrimetoBrasatecCommonPINVOKE.CSharp_CalibrationTypeVector_size(vector);
         }
 
-        public int Count
+        protected override CalibrationTypeProxy GetItem(HandleRef vector, int index)
         {
-            get
-            {
-                int ret = (int)BrimetoBrasatecCommonPINVOKE.CSharp_CalibrationTypeVector_size(swigCPtr);
-            BrimetoBrasatecCommonPINVOKE.BrasatecExceptionHelper.ThrowPendingException();
-                return ret;
-            }
-        }
-
-        public CalibrationTypeProxy this[int index]
-        {
-            get
-            {
-                CalibrationTypeProxy ret = (CalibrationTypeProxy)BrimetoBrasatecCommonPINVOKE.CSharp_CalibrationTypeVector_getitem(swigCPtr, index);
-            BrimetoBrasatecCommonPINVOKE.BrasatecExceptionHelper.ThrowPendingException();
-                return ret;
-            }
-        }
-
-        IEnumerator<CalibrationTypeProxy> IEnumerable<CalibrationTypeProxy>.GetEnumerator()
-        {
-            return new CalibrationTypeVectorEnumerator(this);
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return new CalibrationTypeVectorEnumerator(this);
-        }
-
-        public CalibrationTypeVectorEnumerator GetEnumerator()
-        {
-            return new CalibrationTypeVectorEnumerator(this);
-        }
-
-        public sealed class CalibrationTypeVectorEnumerator : IEnumerator<CalibrationTypeProxy>
-        {
-            private readonly CalibrationTypeVector collectionRef;
-            private int currentIndex = -1;
-
-            public CalibrationTypeVectorEnumerator(CalibrationTypeVector collection)
-            {
-                collectionRef = collection;
-            }
-
-            public CalibrationTypeProxy Current
-            {
-                get { return collectionRef[currentIndex]; }
-            }
-
-            object IEnumerator.Current
-            {
-                get { return Current; }
-            }
-
-            public bool MoveNext()
-            {
-                if (currentIndex + 1 >= collectionRef.Count) return false;
-                currentIndex++;
-                return true;
-            }
-
-            public void Reset()
-            {
-                currentIndex = -1;
-            }
-
-            public void Dispose()
-            {
-            }
+            return (CalibrationTypeProxy)BrimetoBrasatecCommonPINVOKE.CSharp_CalibrationTypeVector_getitem(vector, index);
         }
     }
 }

@@ -1,111 +1,40 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
 namespace Brimeto.Brasatec.DriverProxy.Common.Wrapper
 {
     /// <summary>
-    /// A native vector of ICalibrationStepProxy, read by index.
+    /// A native vector of ICalibrationStepProxy.
     /// </summary>
-    public class ICalibrationStepVector : IEnumerable<ICalibrationStepProxy>, IDisposable
+    public class ICalibrationStepVector : CommonVector<ICalibrationStepProxy>
     {
-        private HandleRef swigCPtr;
-        protected bool swigCMemOwn;
-
-        internal ICalibrationStepVector(IntPtr cPtr, bool cMemoryOwn)
+        internal ICalibrationStepVector(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn)
         {
-            swigCMemOwn = cMemoryOwn;
-            swigCPtr = new HandleRef(this, cPtr);
         }
 
-        ~ICalibrationStepVector()
+        protected override void Delete(HandleRef vector)
         {
-            Dispose();
+            BrimetoBrasatecCommonPINVOKE.CSharp_delete_ICalibrationStepVector(vector);
         }
 
-        public virtual void Dispose()
+        protected override uint Size(HandleRef vector)
         {
-            lock (this)
-            {
-                if (swigCPtr.Handle != IntPtr.Zero && swigCMemOwn)
-                {
-                    swigCMemOwn = false;
-                    BrimetoBrasatecCommonPINVOKE.CSharp_delete_ICalibrationStepVector(swigCPtr);
-                }
-                swigCPtr = new HandleRef(null, IntPtr.Zero);
-                GC.SuppressFinalize(this);
-            }
+            return BrimetoBrasatecCommonPINVOKE.CSharp_ICalibrationStepVector_size(vector);
         }
 
-        public int Count
+        protected override ICalibrationStepProxy GetItem(HandleRef vector, int index)
         {
-            get
-            {
-                int ret = (int)BrimetoBrasatecCommonPINVOKE.CSharp_ICalibrationStepVector_size(swigCPtr);
-            BrimetoBrasatecCommonPINVOKE.BrasatecExceptionHelper.ThrowPendingException();
-                return ret;
-            }
+            return new ICalibrationStepProxy(BrimetoBrasatecCommonPINVOKE.CSharp_ICalibrationStepVector_getitem(vector, index), false);
         }
 
-        public ICalibrationStepProxy this[int index]
-        {
-            get
-            {
-                ICalibrationStepProxy ret = new ICalibrationStepProxy(BrimetoBrasatecCommonPINVOKE.CSharp_ICalibrationStepVector_getitem(swigCPtr, index), false);
-            BrimetoBrasatecCommonPINVOKE.BrasatecExceptionHelper.ThrowPendingException();
-                return ret;
-            }
-        }
-
-        IEnumerator<ICalibrationStepProxy> IEnumerable<ICalibrationStepProxy>.GetEnumerator()
+        public new ICalibrationStepVectorEnumerator GetEnumerator()
         {
             return new ICalibrationStepVectorEnumerator(this);
         }
 
-        IEnumerator IEnumerable.GetEnumerator()
+        public sealed class ICalibrationStepVectorEnumerator : Enumerator
         {
-            return new ICalibrationStepVectorEnumerator(this);
-        }
-
-        public ICalibrationStepVectorEnumerator GetEnumerator()
-        {
-            return new ICalibrationStepVectorEnumerator(this);
-        }
-
-        public sealed class ICalibrationStepVectorEnumerator : IEnumerator<ICalibrationStepProxy>
-        {
-            private readonly ICalibrationStepVector collectionRef;
-            private int currentIndex = -1;
-
-            public ICalibrationStepVectorEnumerator(ICalibrationStepVector collection)
-            {
-                collectionRef = collection;
-            }
-
-            public ICalibrationStepProxy Current
-            {
-                get { return collectionRef[currentIndex]; }
-            }
-
-            object IEnumerator.Current
-            {
-                get { return Current; }
-            }
-
-            public bool MoveNext()
-            {
-                if (currentIndex + 1 >= collectionRef.Count) return false;
-                currentIndex++;
-                return true;
-            }
-
-            public void Reset()
-            {
-                currentIndex = -1;
-            }
-
-            public void Dispose()
+            public ICalibrationStepVectorEnumerator(ICalibrationStepVector collection) : base(collection)
             {
             }
         }
