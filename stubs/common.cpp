@@ -109,16 +109,6 @@ EXPORT void* CSharp_ISensorProxy_getInterface(void* p, int type) {
     return s->ifaces[type];
 }
 
-// link quality listener (director) and its event
-EXPORT void* CSharp_new_ILinkQualityListenerProxy() { return new Listener(); }
-EXPORT void CSharp_delete_ILinkQualityListenerProxy(void* p) {
-    removeListener(g_linkQualityListeners, p);
-    del(p);
-}
-EXPORT void CSharp_ILinkQualityListenerProxy_director_connect(void* p, void* cb) { if (p) H<Listener>(p)->cb[0] = cb; }
-EXPORT void CSharp_ILinkQualityListenerProxy_linkQuality(void* p, void* evt) {}
-EXPORT int CSharp_LinkQualityEventProxy_getQuality(void* p) { return p ? H<Event>(p)->i[0] : 0; }
-EXPORT void CSharp_delete_LinkQualityEventProxy(void* p) { del(p); }
 EXPORT void CSharp_delete_BrasatecExceptionProxy(void* p) { del(p); }
 
 // spherical angles
