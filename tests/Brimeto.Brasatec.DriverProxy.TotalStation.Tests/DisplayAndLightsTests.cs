@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Runtime.InteropServices;
+using Brimeto.Brasatec.Connection;
 using Brimeto.Brasatec.Interfaces.Display;
 using Brimeto.Brasatec.Interfaces.StatusLight;
 using Brimeto.Brasatec.Interfaces.TotalStation;
@@ -106,6 +107,7 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Tests
             Assert.Equal(40, sensor.GetInterface<IBrasatecReticle>().GetReticleBrightness());
             Assert.Equal(70, sensor.GetInterface<IBrasatecLaserPlummet>().GetBrightness());
             sensor.Disconnect();
+            Assert.Throws<NotConnectedException>(() => lights.GetStatusLightConfiguration());
         }
 
         [Fact]

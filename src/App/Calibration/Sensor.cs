@@ -117,6 +117,10 @@ namespace App.Calibration
 
         public override System.Collections.Generic.IEnumerable<IStatusLightConfiguration> GetStatusLightConfiguration()
         {
+            // Is connected?
+            if (_sensor.ConnectionState != ConnectionState.Connected)
+                throw new NotConnectedException();
+
             // Select is deferred, so each driver configuration is converted only when the caller
             // enumerates the result.
             return _brasatecInterfaceProxy.getStatusLightConfiguration().Select(MapStatusLightConfiguration);

@@ -152,6 +152,10 @@ namespace App.Calibration
 		{
 			get
 			{
+				if ((this.parentSensor.ConnectionState != ConnectionState.Connected))
+				{
+					throw new NotConnectedException();
+				}
 				return TrackingStateMap.Map.MapValueToKey(this.trackingProxy.getTrackingState());
 			}
 		}
