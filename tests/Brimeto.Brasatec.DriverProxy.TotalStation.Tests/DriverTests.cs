@@ -1,6 +1,12 @@
+using System;
+using System.Runtime.CompilerServices;
 using Brimeto.Brasatec.Connection;
+using Brimeto.Brasatec.Interfaces.CommunicationQuality;
 using Brimeto.Brasatec.Interfaces.Servo;
+using Brimeto.Brasatec.Interfaces.Tilt;
+using Brimeto.Brasatec.Interfaces.TotalStation;
 using Brimeto.Brasatec.Interfaces.TotalStation.Observations;
+using Brimeto.Brasatec.Interfaces.TotalStation.Search;
 using Xunit;
 
 namespace Brimeto.Brasatec.DriverProxy.TotalStation.Tests
@@ -30,6 +36,35 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Tests
 
             Assert.Throws<NotConnectedException>(() => Instrument.CreateSensor().GetInterface<IBrasatecServo>());
             Assert.Throws<NotConnectedException>(() => measurement.ListSupportedMeasurementTypes());
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static WeakReference ListenAndDrop()
+        {
+            ISensor sensor = Instrument.Connect();
+            var tracking = sensor.GetInterface<IBrasatecTracking>();
+            tracking.TrackingStateChanged += (s, e) => { };
+            tracking.NewTrackingObservations += (s, e) => { };
+            sensor.GetInterface<IBrasatecTilt>().TiltChanged += (s, e) => { };
+            sensor.GetInterface<IBrasatecIdleAngles>().IdleAnglesChanged += (s, e) => { };
+            sensor.GetInterface<IBrasatecMultiTargetSearch>().NewSearchObservations += (s, e) => { };
+            sensor.GetInterface<IBrasatecCommunicationQualityBeta>().LinkQualityChanged += (s, e) => { };
+            sensor.Disconnect();
+            return new WeakReference(sensor);
+        }
+
+        [Fact]
+        public void ADroppedSensorIsReleasedWithTheListenersOfItsEvents()
+        {
+            WeakReference sensor = ListenAndDrop();
+            // Events already queued on the thread pool hold the sensor until they have run.
+            for (int i = 0; i < 50 && sensor.IsAlive; i++)
+            {
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+                System.Threading.Thread.Sleep(20);
+            }
+            Assert.False(sensor.IsAlive);
         }
     }
 }

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 using System.Collections.Generic;
 
 /// <summary>
-/// Wraps a native tilt-state listener; a subclass that overrides tiltStateChanged receives
+/// Wraps a native calibration-step listener; a subclass that overrides calibrationStepChanged receives
 /// notifications raised by the native side.
 /// </summary>
 public class ICalibrationStepChangedListenerProxy : IDisposable {
@@ -27,10 +27,10 @@ public class ICalibrationStepChangedListenerProxy : IDisposable {
       if (swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          // The native object is deleted before the director entry is removed, so a lookup by this
-          // handle can still succeed while deletion runs.
-          BrimetoBrasatecCommonPINVOKE.CSharp_delete_ICalibrationStepChangedListenerProxy(swigCPtr);
+          // The director entry is removed before the native object is deleted, so a new listener
+          // that gets the freed address never meets a stale entry.
           SwigDirectorDisconnect();
+          BrimetoBrasatecCommonPINVOKE.CSharp_delete_ICalibrationStepChangedListenerProxy(swigCPtr);
         }
         // Zeroing the handle makes a second Dispose, including the one from the finalizer, a
         // no-op.
@@ -59,7 +59,7 @@ public class ICalibrationStepChangedListenerProxy : IDisposable {
     // A weak handle lets the wrapper be collected while the native side holds only its pointer.
     GCHandle globalGCHandle = GCHandle.Alloc(this, GCHandleType.Weak);
     this.gch = globalGCHandle;
-    // Only a subclass overriding tiltStateChanged is registered for callbacks, so a plain instance
+    // Only a subclass overriding calibrationStepChanged is registered for callbacks, so a plain instance
     // has no entry in SwigDirectorMethods.
     if (SwigDerivedClassHasMethod("calibrationStepChanged", swigMethodTypes0)) {
       lock(SwigDirectorMethods) {
@@ -72,6 +72,7 @@ public class ICalibrationStepChangedListenerProxy : IDisposable {
   private void SwigDirectorDisconnect() {
     lock(SwigDirectorMethods) {
       SwigDirectorMethods.Remove(swigCPtr.Handle);
+      if (gch.IsAllocated) gch.Free();
     }
   }
 
@@ -96,9 +97,9 @@ public class ICalibrationStepChangedListenerProxy : IDisposable {
         break;
       }
     }
-    // Matching by name and parameter types alone would also find the base method, so the result is
-    // true whenever a matching tiltStateChanged exists on this type.
-    bool hasDerivedMethod = methodInfo != null && typeof(ICalibrationStepChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    // Matching by name and parameter types alone would also find the base method, so the method
+    // found must be declared on a subclass.
+    bool hasDerivedMethod = methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ICalibrationStepChangedListenerProxy));
     return hasDerivedMethod;
   }
 
@@ -125,12 +126,14 @@ public class ICalibrationStepChangedListenerProxy : IDisposable {
   }
 
   private static void SwigDirectorCalibrationStepChanged(IntPtr cPtr, IntPtr step) {
+    ICalibrationStepChangedListenerProxy listener = null;
+    GCHandle gch;
     lock(SwigDirectorMethods) {
-      // Throws KeyNotFoundException if the handle was never registered or was already removed by
-      // Dispose. The event wrapper does not own its native object.
-      GCHandle gch = SwigDirectorMethods[cPtr];
-      ((ICalibrationStepChangedListenerProxy)gch.Target).calibrationStepChanged(new ICalibrationStepProxy(step, false));
+      // Skips a handle that was never registered, was already removed by Dispose or whose wrapper
+      // was collected. The event wrapper does not own its native object.
+      if (SwigDirectorMethods.TryGetValue(cPtr, out gch)) listener = (ICalibrationStepChangedListenerProxy)gch.Target;
     }
+    if (listener != null) listener.calibrationStepChanged(new ICalibrationStepProxy(step, false));
   }
 
 }

@@ -35,10 +35,10 @@ public class IButtonListenerProxy : IDisposable {
       if(swigCPtr.Handle != global::System.IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          global::App.Calibration.BrasatecNativeBindings.delete_IButtonListenerProxy(swigCPtr);
-          // Unregistering happens only when this wrapper owns the native object, and after it is
+          // Unregistering happens only when this wrapper owns the native object, and before it is
           // deleted, so an unowned wrapper keeps its entries.
           DisconnectDirector();
+          global::App.Calibration.BrasatecNativeBindings.delete_IButtonListenerProxy(swigCPtr);
         }
         swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
       }
@@ -82,11 +82,11 @@ public class IButtonListenerProxy : IDisposable {
   }
 
   private void ConnectDirector() {
-    // A weak handle keeps the native side from holding this object alive; the callbacks rely on
-    // the object still existing while it stays registered.
+    // A weak handle keeps the native side from holding this object alive; the callbacks skip it
+    // once it is collected.
     swigGCHandle = System.Runtime.InteropServices.GCHandle.Alloc(this, System.Runtime.InteropServices.GCHandleType.Weak);
     // Only methods a subclass actually overrides are registered, so a callback for a method that
-    // is not overridden never reaches managed code.
+    // is not overridden never reaches this object.
     if (HasMethod("onButtonDown", onButtonDownParamTypes)) {
       // Add throws if the same native pointer is already registered, so each pointer may be
       // connected only once.
@@ -108,6 +108,7 @@ public class IButtonListenerProxy : IDisposable {
     lock(onButtonDownTargets) {onButtonDownTargets.Remove(swigCPtr.Handle);}
     lock(onButtonLongPressedTargets) {onButtonLongPressedTargets.Remove(swigCPtr.Handle);}
     lock(onButtonUpTargets) {onButtonUpTargets.Remove(swigCPtr.Handle);}
+    if (swigGCHandle.IsAllocated) swigGCHandle.Free();
   }
 
   private bool HasMethod(string s, System.Type[] types) {
@@ -137,34 +138,40 @@ public class IButtonListenerProxy : IDisposable {
       }
     }
 
-    // The method found must come from this class or a subclass; one with the same name and
-    // parameters declared on an unrelated base does not count.
-    return mi != null && typeof(IButtonListenerProxy).IsAssignableFrom(mi.DeclaringType);
+    // The method found must come from a subclass; this class's own method, or one with the same
+    // name and parameters declared on an unrelated base, does not count.
+    return mi != null && mi.DeclaringType.IsSubclassOf(typeof(IButtonListenerProxy));
   }
 
   /// <summary>
-  /// The native pointer passed in selects the wrapper; an unregistered pointer makes the dictionary
-  /// lookup throw KeyNotFoundException.
+  /// The native pointer passed in selects the wrapper; an unregistered pointer or a collected wrapper
+  /// is skipped. The handler runs outside the table lock.
   /// </summary>
   private static void OnButtonDownCallback(System.IntPtr jarg1, int jarg2) {
+    IButtonListenerProxy listener = null;
     lock(onButtonDownTargets) {
-      System.Runtime.InteropServices.GCHandle h = onButtonDownTargets[jarg1];
-      ((IButtonListenerProxy)h.Target).onButtonDown((ButtonTypeProxy)jarg2);
+      System.Runtime.InteropServices.GCHandle h;
+      if (onButtonDownTargets.TryGetValue(jarg1, out h)) listener = (IButtonListenerProxy)h.Target;
     }
+    if (listener != null) listener.onButtonDown((ButtonTypeProxy)jarg2);
   }
 
   private static void OnButtonLongPressedCallback(System.IntPtr jarg1, int jarg2) {
+    IButtonListenerProxy listener = null;
     lock(onButtonLongPressedTargets) {
-      System.Runtime.InteropServices.GCHandle h = onButtonLongPressedTargets[jarg1];
-      ((IButtonListenerProxy)h.Target).onButtonLongPressed((ButtonTypeProxy)jarg2);
+      System.Runtime.InteropServices.GCHandle h;
+      if (onButtonLongPressedTargets.TryGetValue(jarg1, out h)) listener = (IButtonListenerProxy)h.Target;
     }
+    if (listener != null) listener.onButtonLongPressed((ButtonTypeProxy)jarg2);
   }
 
   private static void OnButtonUpCallback(System.IntPtr jarg1, int jarg2) {
+    IButtonListenerProxy listener = null;
     lock(onButtonUpTargets) {
-      System.Runtime.InteropServices.GCHandle h = onButtonUpTargets[jarg1];
-      ((IButtonListenerProxy)h.Target).onButtonUp((ButtonTypeProxy)jarg2);
+      System.Runtime.InteropServices.GCHandle h;
+      if (onButtonUpTargets.TryGetValue(jarg1, out h)) listener = (IButtonListenerProxy)h.Target;
     }
+    if (listener != null) listener.onButtonUp((ButtonTypeProxy)jarg2);
   }
 
   /// <summary>

@@ -21,7 +21,7 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
     private GCHandle swigGCHandle;
     protected bool swigCMemOwn;
     /// <summary>
-    /// Maps native listener pointers to pinned managed wrappers so the static callback can find its
+    /// Maps native listener pointers to weakly held managed wrappers so the static callback can find its
     /// target; an entry is added only when a subclass overrides onIdleAnglesChanged.
     /// </summary>
     private static Dictionary<IntPtr, GCHandle> swigDirectors = new Dictionary<IntPtr, GCHandle>();
@@ -47,10 +47,11 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
         if (swigCPtr.Handle != IntPtr.Zero) {
           if (swigCMemOwn) {
             swigCMemOwn = false;
-            BrasatecNativeBindings.CSharp_delete_IIdleAnglesChangedListenerProxy(swigCPtr);
-            // Removes the director entry only for owned objects, after the native delete, so
-            // callbacks stop resolving to this wrapper.
+            // Removes the director entry only for owned objects, before the native delete, so
+            // callbacks stop resolving to this wrapper and a new listener at the freed address
+            // finds no stale entry.
             SwigDirectorDisconnect();
+            BrasatecNativeBindings.CSharp_delete_IIdleAnglesChangedListenerProxy(swigCPtr);
           }
           swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
@@ -91,8 +92,8 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
     }
 
     private void SwigDirectorConnect() {
-      // A Normal handle keeps this wrapper alive while native code may call back into it.
-      swigGCHandle = GCHandle.Alloc(this, GCHandleType.Normal);
+      // A Weak handle, so the table alone does not keep this wrapper alive; freed on disconnect.
+      swigGCHandle = GCHandle.Alloc(this, GCHandleType.Weak);
       if (SwigDerivedClassHasMethod("onIdleAnglesChanged", SwigMethodTypesonIdleAnglesChanged)) {
         Dictionary<IntPtr, GCHandle> dictionary = swigDirectors;
         lock(dictionary) {
@@ -107,12 +108,13 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
       Dictionary<IntPtr, GCHandle> dictionary = swigDirectors;
       lock(dictionary) {
         swigDirectors.Remove(swigCPtr.Handle);
+        if (swigGCHandle.IsAllocated) swigGCHandle.Free();
       };
     }
 
     /// <summary>
-    /// Looks for a method with this exact name and parameter types on the runtime type; if none is
-    /// found, native calls are not routed back to managed code.
+    /// Looks for a method with this exact name and parameter types that a subclass declares; if none
+    /// is found, native calls are not routed back to managed code.
     /// </summary>
     private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
       System.Reflection.MethodInfo methodInfo = null;
@@ -137,18 +139,20 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
           break;
         }
       }
-      return methodInfo != null && typeof(IIdleAnglesChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+      return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IIdleAnglesChangedListenerProxy));
     }
     private static void SwigDirectorOnIdleAnglesChanged_SWIG_0(IntPtr objectRef, IntPtr idleAnglesChangedEvent) {
       Dictionary<IntPtr, GCHandle> dictionary = swigDirectors;
+      IIdleAnglesChangedListenerProxy obj = null;
+      GCHandle handle;
       lock(dictionary) {
-        // Throws KeyNotFoundException if the pointer was never registered or has already been
-        // disconnected.
-        IIdleAnglesChangedListenerProxy obj = (IIdleAnglesChangedListenerProxy)swigDirectors[objectRef].Target;
-        // The event wrapper does not own its native object, so disposing it never frees memory
-        // held by the caller.
-        obj.onIdleAnglesChanged(new IdleAnglesChangedEventProxy(idleAnglesChangedEvent, false));
+        // A pointer that was never registered, was disconnected or whose wrapper was collected is
+        // skipped.
+        if (swigDirectors.TryGetValue(objectRef, out handle)) obj = (IIdleAnglesChangedListenerProxy)handle.Target;
       }
+      // The event wrapper does not own its native object, so disposing it never frees memory held
+      // by the caller. The handler runs outside the lock.
+      if (obj != null) obj.onIdleAnglesChanged(new IdleAnglesChangedEventProxy(idleAnglesChangedEvent, false));
     }
 
   }

@@ -33,10 +33,10 @@ public class IMeasurementStateChangedListenerProxy : IDisposable {
       if(swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          BrasatecNativeBindings.CSharp_delete_IMeasurementStateChangedListenerProxy(swigCPtr);
-          // Unregistering happens only when this wrapper owned the native listener. A non-owning
-          // wrapper never registered a director.
+          // Unregistering happens only when this wrapper owned the native listener, before it is
+          // deleted. A non-owning wrapper never registered a director.
           SwigDirectorDisconnect();
+          BrasatecNativeBindings.CSharp_delete_IMeasurementStateChangedListenerProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -70,8 +70,7 @@ public class IMeasurementStateChangedListenerProxy : IDisposable {
   private void SwigDirectorConnect() {
     swigCSharpAllocHandle = GCHandle.Alloc(this, GCHandleType.Weak);
     // Registers only when a method named measurementStateChanged with the matching parameter is
-    // found. Listeners that are not registered cause a missing-key exception in the callback if
-    // native code invokes them.
+    // overridden by a subclass. The callback skips listeners that are not registered.
     if (SwigDerivedClassHasMethod("measurementStateChanged", swigMethodTypes0)) {
       lock (swigListeners) {
         swigListeners.Add(swigCPtr.Handle, swigCSharpAllocHandle);
@@ -85,6 +84,7 @@ public class IMeasurementStateChangedListenerProxy : IDisposable {
   private void SwigDirectorDisconnect() {
     lock (swigListeners) {
       swigListeners.Remove(swigCPtr.Handle);
+      if (swigCSharpAllocHandle.IsAllocated) swigCSharpAllocHandle.Free();
     }
   }
 
@@ -110,8 +110,8 @@ public class IMeasurementStateChangedListenerProxy : IDisposable {
         }
       }
     }
-    // The method found must be declared on this type or a subclass.
-    return foundMethod != null && typeof(IMeasurementStateChangedListenerProxy).IsAssignableFrom(foundMethod.DeclaringType);
+    // The method found must be declared on a subclass of this type.
+    return foundMethod != null && foundMethod.DeclaringType.IsSubclassOf(typeof(IMeasurementStateChangedListenerProxy));
   }
 
     public delegate void StateChangedNativeCallback(IntPtr jarg1, IntPtr jarg2);
@@ -126,16 +126,16 @@ public class IMeasurementStateChangedListenerProxy : IDisposable {
     private static Dictionary<IntPtr, GCHandle> swigListeners = new Dictionary<IntPtr, GCHandle>();
 
     private static void SwigDirectorMeasurementStateChanged(IntPtr objectRef, IntPtr jarg2) {
+    IMeasurementStateChangedListenerProxy listenerProxy = null;
     lock (swigListeners) {
-      // Throws when the address is not registered.
-      GCHandle handle = swigListeners[objectRef];
-      // Target is null if the listener was already collected. In that case the next call throws.
-      var listenerProxy = (IMeasurementStateChangedListenerProxy)handle.Target;
-      // The event wrapper does not own jarg2, so native code keeps ownership of the event. The
-      // call runs while holding the table lock, so a listener that creates or disposes another
-      // owned listener from this callback waits on the same lock.
-      listenerProxy.measurementStateChanged(new MeasurementStateChangedEventProxy(jarg2, false));
+      // An address that is not registered is skipped.
+      GCHandle handle;
+      // Target is null if the listener was already collected; it is skipped too.
+      if (swigListeners.TryGetValue(objectRef, out handle)) listenerProxy = (IMeasurementStateChangedListenerProxy)handle.Target;
     }
+    // The event wrapper does not own jarg2, so native code keeps ownership of the event. The call
+    // runs after the table lock is released, so a listener may create or dispose listeners from it.
+    if (listenerProxy != null) listenerProxy.measurementStateChanged(new MeasurementStateChangedEventProxy(jarg2, false));
   }
 }
 }

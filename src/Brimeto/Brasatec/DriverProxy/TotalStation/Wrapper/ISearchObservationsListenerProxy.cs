@@ -26,8 +26,8 @@ public partial class ISearchObservationsListenerProxy : IDisposable {
   }
 
   /// <summary>
-  /// Finalizer route to Dispose; with the GCHandle from SwigDirectorConnect held, the collector
-  /// cannot reach it before Dispose.
+  /// Finalizer route to Dispose; the GCHandle from SwigDirectorConnect is weak, so it does not keep
+  /// the listener from being collected.
   /// </summary>
   ~ISearchObservationsListenerProxy() {
     Dispose();
@@ -41,10 +41,10 @@ public partial class ISearchObservationsListenerProxy : IDisposable {
         if(swigCMemOwn) {
           // Cleared before the native delete so a second Dispose cannot delete again.
           swigCMemOwn = false;
-          BrasatecNativeBindings.CSharp_delete_ISearchObservationsListenerProxy(swigCPtr);
-          // Drops the callback entry after the native object is gone, so native code can no longer
-          // route to this instance.
+          // Drops the callback entry before the native object is gone, so native code can no longer
+          // route to this instance and a new listener at the freed address finds no stale entry.
           SwigRelease();
+          BrasatecNativeBindings.CSharp_delete_ISearchObservationsListenerProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -84,7 +84,7 @@ public partial class ISearchObservationsListenerProxy : IDisposable {
   }
 
   private void SwigDirectorConnect() {
-    GCHandle h = GCHandle.Alloc(this);
+    GCHandle h = GCHandle.Alloc(this, GCHandleType.Weak);
     swigSelfHandle = h;
     // Only instances whose subclass overrides observationSearch are registered, so native
     // callbacks reach only those.
@@ -99,6 +99,7 @@ public partial class ISearchObservationsListenerProxy : IDisposable {
   private void SwigRelease() {
     lock(swigHandles) {
       swigHandles.Remove(swigCPtr.Handle);
+      if (swigSelfHandle.IsAllocated) swigSelfHandle.Free();
     }
   }
 
@@ -106,12 +107,13 @@ public partial class ISearchObservationsListenerProxy : IDisposable {
 
   private static void SwigDirectorobservationSearch(IntPtr instanceNative, IntPtr arg0) {
     GCHandle g;
+    ISearchObservationsListenerProxy listener = null;
     lock(swigHandles) {
-      // Throws if native calls back for an unregistered address, such as a non-overriding or
-      // disposed listener.
-      g = swigHandles[instanceNative];
-      ((ISearchObservationsListenerProxy)g.Target).observationSearch(new SearchObservationsEventProxy(arg0, false));
+      // Skips an unregistered address, such as a non-overriding or disposed listener, and a
+      // collected one; the handler runs outside the lock.
+      if (swigHandles.TryGetValue(instanceNative, out g)) listener = (ISearchObservationsListenerProxy)g.Target;
     }
+    if (listener != null) listener.observationSearch(new SearchObservationsEventProxy(arg0, false));
   }
 
   /// <summary>

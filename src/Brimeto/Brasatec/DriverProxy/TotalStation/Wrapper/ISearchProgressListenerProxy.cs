@@ -36,8 +36,8 @@ public class ISearchProgressListenerProxy : IDisposable {
     lock(this) {
       if(swigCPtr.Handle != IntPtr.Zero && swigCMemOwn) {
         swigCMemOwn = false;
-        BrasatecNativeBindings.CSharp_delete_ISearchProgressListenerProxy(swigCPtr);
         swigDirectorDisconnect();
+        BrasatecNativeBindings.CSharp_delete_ISearchProgressListenerProxy(swigCPtr);
       }
       swigCPtr = new HandleRef(null, IntPtr.Zero);
       GC.SuppressFinalize(this);
@@ -75,7 +75,7 @@ public class ISearchProgressListenerProxy : IDisposable {
 
   private void SwigDirectorConstruct() {
     // A weak handle lets the instance be collected; the map then holds a handle whose Target is
-    // null.
+    // null until the finalizer disconnects and frees it.
     gcHandle = GCHandle.Alloc(this, GCHandleType.Weak);
     // Registers only when a subclass overrides the callback, so a plain instance gets no
     // native-to-managed dispatch entry.
@@ -90,6 +90,7 @@ public class ISearchProgressListenerProxy : IDisposable {
   private void swigDirectorDisconnect() {
     lock (swigCPtrToGCHandle) {
       swigCPtrToGCHandle.Remove(swigCPtr.Handle);
+      if (gcHandle.IsAllocated) gcHandle.Free();
     }
   }
 
@@ -114,9 +115,9 @@ public class ISearchProgressListenerProxy : IDisposable {
         break;
       }
     }
-    // Requires the found method to be declared on this type or a subclass; a same-named method
-    // elsewhere does not count.
-    return ((methodInfo != null) && typeof(ISearchProgressListenerProxy).IsAssignableFrom(methodInfo.DeclaringType));
+    // Requires the found method to be declared on a subclass; the base method or a same-named
+    // method elsewhere does not count.
+    return ((methodInfo != null) && methodInfo.DeclaringType.IsSubclassOf(typeof(ISearchProgressListenerProxy)));
   }
 
   public delegate void SwigDelegateISearchProgressListenerProxy_0(IntPtr jarg1, IntPtr jarg2);
@@ -128,14 +129,15 @@ public class ISearchProgressListenerProxy : IDisposable {
 
   private static Type[] swigMethodTypes0 = new Type[] { typeof(SearchProgressEventProxy) };
   private static void SwigDirectorsearchProgressChanged(IntPtr jself, IntPtr jarg0) {
+    ISearchProgressListenerProxy obj = null;
+    GCHandle handle;
     lock (swigCPtrToGCHandle) {
-      // Throws KeyNotFoundException if jself was never registered or was already removed by
-      // Dispose.
-      ISearchProgressListenerProxy obj = (ISearchProgressListenerProxy)((GCHandle)swigCPtrToGCHandle[jself]).Target;
-      // The event wrapper does not own jarg0, so the native event is never freed from managed
-      // code.
-      obj.searchProgressChanged(new SearchProgressEventProxy(jarg0, false));
+      // Skips jself if it was never registered, was already removed by Dispose or was collected.
+      if (swigCPtrToGCHandle.TryGetValue(jself, out handle)) obj = (ISearchProgressListenerProxy)handle.Target;
     }
+    // The event wrapper does not own jarg0, so the native event is never freed from managed code.
+    // The handler runs outside the lock.
+    if (obj != null) obj.searchProgressChanged(new SearchProgressEventProxy(jarg0, false));
   }
   private static Dictionary<IntPtr, GCHandle> swigCPtrToGCHandle = new Dictionary<IntPtr, GCHandle>();
 }

@@ -29,14 +29,14 @@ public class ISearchStateChangedListenerProxy : IDisposable {
 
   /// <summary>
   /// swigCMemOwn is cleared before deleting, so repeat calls and the finalizer do not free the
-  /// native object twice. The map entry is removed after the delete, under the shared lock.
+  /// native object twice. The map entry is removed before the delete, under the shared lock.
   /// </summary>
   public virtual void Dispose() {
     lock(this) {
       if(swigCPtr.Handle != IntPtr.Zero && swigCMemOwn) {
         swigCMemOwn = false;
-        BrasatecNativeBindings.CSharp_delete_ISearchStateChangedListenerProxy(swigCPtr);
         swigDirectorDisconnect();
+        BrasatecNativeBindings.CSharp_delete_ISearchStateChangedListenerProxy(swigCPtr);
       }
       swigCPtr = new HandleRef(null, IntPtr.Zero);
       GC.SuppressFinalize(this);
@@ -74,7 +74,7 @@ public class ISearchStateChangedListenerProxy : IDisposable {
 
   private void SwigDirectorConstruct() {
     // Weak, so the map does not keep the listener alive; a collected listener leaves an entry with
-    // a null Target.
+    // a null Target until the finalizer disconnects and frees it.
     gcHandle = GCHandle.Alloc(this, GCHandleType.Weak);
     // Only subclasses that override searchStateChanged are registered for dispatch from native
     // code.
@@ -89,6 +89,7 @@ public class ISearchStateChangedListenerProxy : IDisposable {
   private void swigDirectorDisconnect() {
     lock (swigCPtrToGCHandle) {
       swigCPtrToGCHandle.Remove(swigCPtr.Handle);
+      if (gcHandle.IsAllocated) gcHandle.Free();
     }
   }
 
@@ -113,7 +114,7 @@ public class ISearchStateChangedListenerProxy : IDisposable {
         break;
       }
     }
-    return ((methodInfo != null) && typeof(ISearchStateChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType));
+    return ((methodInfo != null) && methodInfo.DeclaringType.IsSubclassOf(typeof(ISearchStateChangedListenerProxy)));
   }
 
   public delegate void SwigDelegateISearchStateChangedListenerProxy_0(IntPtr jarg1, IntPtr jarg2);
@@ -124,14 +125,16 @@ public class ISearchStateChangedListenerProxy : IDisposable {
 
   private static Type[] swigMethodTypes0 = new Type[] { typeof(SearchStateChangedEventProxy) };
   private static void SwigDirectorsearchStateChanged(IntPtr jself, IntPtr jarg0) {
+    ISearchStateChangedListenerProxy obj = null;
+    GCHandle handle;
     lock (swigCPtrToGCHandle) {
-      // The lookup and the call both run under the map lock, so a callback cannot interleave with
-      // Dispose removing the same entry.
-      ISearchStateChangedListenerProxy obj = (ISearchStateChangedListenerProxy)((GCHandle)swigCPtrToGCHandle[jself]).Target;
-      // The event wrapper is created without ownership, so native code keeps responsibility for
-      // freeing the event.
-      obj.searchStateChanged(new SearchStateChangedEventProxy(jarg0, false));
+      // The lookup runs under the map lock, so it cannot interleave with Dispose removing the same
+      // entry; an unregistered or collected listener is skipped.
+      if (swigCPtrToGCHandle.TryGetValue(jself, out handle)) obj = (ISearchStateChangedListenerProxy)handle.Target;
     }
+    // The event wrapper is created without ownership, so native code keeps responsibility for
+    // freeing the event. The handler runs outside the lock.
+    if (obj != null) obj.searchStateChanged(new SearchStateChangedEventProxy(jarg0, false));
   }
   private static Dictionary<IntPtr, GCHandle> swigCPtrToGCHandle = new Dictionary<IntPtr, GCHandle>();
 }

@@ -38,10 +38,11 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper
 			if ( swigCMemOwn )
 			{
 			  swigCMemOwn = false;
-			  // The native object is deleted before the director entry is removed. Both calls
-			  // still read the handle, so they must run before it is cleared below.
-			  BrasatecNativeBindings.CSharp_delete_ITiltChangedListenerProxy( swigCPtr );
+			  // The director entry is removed before the native object is deleted, so a new listener
+			  // that gets the freed address never meets a stale entry. Both calls still read the
+			  // handle, so they must run before it is cleared below.
 			  SwigDirectorDisconnect();
+			  BrasatecNativeBindings.CSharp_delete_ITiltChangedListenerProxy( swigCPtr );
 			}
 			swigCPtr = new HandleRef ( null, IntPtr.Zero );
 		  }
@@ -90,8 +91,8 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper
 
     private void SwigDirectorConnect() {
       System.Collections.Generic.Dictionary<IntPtr, System.Runtime.InteropServices.GCHandle> delegates = swigDelegates;
-      // The GCHandle keeps this object alive as long as native code may call back into it.
-      swigGCHandle = System.Runtime.InteropServices.GCHandle.Alloc(this);
+      // A weak GCHandle, so the table alone does not keep this object alive; it is freed on disconnect.
+      swigGCHandle = System.Runtime.InteropServices.GCHandle.Alloc(this, System.Runtime.InteropServices.GCHandleType.Weak);
       // Only a subclass whose tiltChanged override is found by reflection is registered. A plain
       // instance never enters the table.
       if (swigDerivedReferenceTypeExists("tiltChanged", swigMethodTypes0))
@@ -108,6 +109,7 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper
       lock(delegates)
       {
         swigDelegates.Remove(swigCPtr.Handle);
+        if (swigGCHandle.IsAllocated) swigGCHandle.Free();
       }
     }
 
@@ -136,24 +138,23 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper
       }
       if (methodInfo != null)
       {
-        // The matching method's declaring type must be this class or a subclass of it.
-        return typeof(ITiltChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+        // The matching method's declaring type must be a subclass of this class.
+        return methodInfo.DeclaringType.IsSubclassOf(typeof(ITiltChangedListenerProxy));
       }
       return false;
     }
 
     private static void SwigDirectortiltChanged(IntPtr cPtr, IntPtr tiltChangedEvent) {
       System.Runtime.InteropServices.GCHandle gch;
+      ITiltChangedListenerProxy listener = null;
       System.Collections.Generic.Dictionary<IntPtr, System.Runtime.InteropServices.GCHandle> delegates = swigDelegates;
       lock(delegates)
       {
-        // Throws KeyNotFoundException if the native object calls back for an instance that was
-        // never registered or has already been disconnected. The override runs while the lock is
-        // held, so a callback that disposes a listener on the same thread re-enters the lock
-        // without blocking.
-        gch = delegates[cPtr];
-        ((ITiltChangedListenerProxy)gch.Target).tiltChanged(new TiltChangedEventProxy(tiltChangedEvent, false));
+        // An instance that was never registered, was disconnected or was collected is skipped. The
+        // override runs after the lock is released, so it may dispose listeners without blocking.
+        if (delegates.TryGetValue(cPtr, out gch)) listener = (ITiltChangedListenerProxy)gch.Target;
       }
+      if (listener != null) listener.tiltChanged(new TiltChangedEventProxy(tiltChangedEvent, false));
     }
   
 	}

@@ -28,10 +28,10 @@ public class ITiltStateChangedListenerProxy : IDisposable {
       if (swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          // The native object is deleted before the director entry is removed, so a lookup by this
-          // handle can still succeed while deletion runs.
-          BrasatecNativeBindings.delete_ITiltStateChangedListenerProxy(swigCPtr);
+          // The director entry is removed before the native object is deleted, so a new listener
+          // that gets the freed address never meets a stale entry.
           SwigDirectorDisconnect();
+          BrasatecNativeBindings.delete_ITiltStateChangedListenerProxy(swigCPtr);
         }
         // Zeroing the handle makes a second Dispose, including the one from the finalizer, a
         // no-op.
@@ -73,6 +73,7 @@ public class ITiltStateChangedListenerProxy : IDisposable {
   private void SwigDirectorDisconnect() {
     lock(SwigDirectorMethods) {
       SwigDirectorMethods.Remove(swigCPtr.Handle);
+      if (gch.IsAllocated) gch.Free();
     }
   }
 
@@ -97,9 +98,9 @@ public class ITiltStateChangedListenerProxy : IDisposable {
         break;
       }
     }
-    // Matching by name and parameter types alone would also find the base method, so the result is
-    // true whenever a matching tiltStateChanged exists on this type.
-    bool hasDerivedMethod = methodInfo != null && typeof(ITiltStateChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    // Matching by name and parameter types alone would also find the base method, so the method
+    // found must be declared on a subclass.
+    bool hasDerivedMethod = methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ITiltStateChangedListenerProxy));
     return hasDerivedMethod;
   }
 
@@ -126,12 +127,14 @@ public class ITiltStateChangedListenerProxy : IDisposable {
   }
 
   private static void SwigDirectorTiltStateChanged(IntPtr cPtr, IntPtr tiltStateChangedEvent) {
+    ITiltStateChangedListenerProxy listener = null;
+    GCHandle gch;
     lock(SwigDirectorMethods) {
-      // Throws KeyNotFoundException if the handle was never registered or was already removed by
-      // Dispose. The event wrapper does not own its native object.
-      GCHandle gch = SwigDirectorMethods[cPtr];
-      ((ITiltStateChangedListenerProxy)gch.Target).tiltStateChanged(new TiltStateChangedEventProxy(tiltStateChangedEvent, false));
+      // Skips a handle that was never registered, was already removed by Dispose or whose wrapper
+      // was collected. The event wrapper does not own its native object.
+      if (SwigDirectorMethods.TryGetValue(cPtr, out gch)) listener = (ITiltStateChangedListenerProxy)gch.Target;
     }
+    if (listener != null) listener.tiltStateChanged(new TiltStateChangedEventProxy(tiltStateChangedEvent, false));
   }
 
 }

@@ -53,10 +53,11 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
                         // Cleared before the native delete so the native object is deleted at most
                         // once for this wrapper.
                         swigCMemOwn = false;
-                        BrasatecNativeBindings.CSharp_delete_ITrackingObservationsListenerProxy(swigCPtr);
-                        // Runs after the delete but before the handle is zeroed, because the map
-                        // key is the handle value.
+                        // Runs before the delete, so a new listener at the freed address finds no
+                        // stale entry, and before the handle is zeroed, because the map key is the
+                        // handle value.
                         SwigDirectorDisconnect();
+                        BrasatecNativeBindings.CSharp_delete_ITrackingObservationsListenerProxy(swigCPtr);
                     }
                     swigCPtr = new HandleRef(null, IntPtr.Zero);
                 }
@@ -94,7 +95,7 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
         }
         
         private void SwigDirectorConnect() {
-            GCHandle handle = GCHandle.Alloc(this);
+            GCHandle handle = GCHandle.Alloc(this, GCHandleType.Weak);
             this.swigGCHandle = handle;
 
             // Only instances whose type declares a matching observationTracked are registered; any
@@ -111,6 +112,7 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
         private void SwigDirectorDisconnect() {
             lock (swigHandles) {
                 swigHandles.Remove(swigCPtr.Handle);
+                if (swigGCHandle.IsAllocated) swigGCHandle.Free();
             }
         }
 
@@ -143,20 +145,21 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
             }
             
             if (targetMethod != null) {
-                return (typeof(ITrackingObservationsListenerProxy).IsAssignableFrom(targetMethod.DeclaringType));
+                return (targetMethod.DeclaringType.IsSubclassOf(typeof(ITrackingObservationsListenerProxy)));
             }
             return false;
         }
         /// <summary>
-        /// Called from native code; a pointer missing from the map throws KeyNotFoundException. The
-        /// handler runs while the map lock is held.
+        /// Called from native code; a pointer missing from the map, or a collected wrapper, is
+        /// skipped. The handler runs after the map lock is released.
         /// </summary>
         private static void SwigDirectorObservationTracked(IntPtr cPtr, IntPtr eventPtr) {
             GCHandle target;
+            ITrackingObservationsListenerProxy listener = null;
             lock (swigHandles) {
-                target = swigHandles[cPtr];
-                ((ITrackingObservationsListenerProxy)target.Target).observationTracked(new TrackingObservationsEventProxy(eventPtr, false));
+                if (swigHandles.TryGetValue(cPtr, out target)) listener = (ITrackingObservationsListenerProxy)target.Target;
             }
+            if (listener != null) listener.observationTracked(new TrackingObservationsEventProxy(eventPtr, false));
         }
         
         public delegate void SwigDelegateITrackingObservationsListenerProxy_0(IntPtr cPtr, IntPtr eventPtr);

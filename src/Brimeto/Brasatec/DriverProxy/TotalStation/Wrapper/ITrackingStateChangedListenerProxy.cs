@@ -53,10 +53,11 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
                         // Ownership is dropped first so the native delete cannot happen twice for
                         // this wrapper.
                         swigCMemOwn = false;
-                        BrasatecNativeBindings.CSharp_delete_ITrackingStateChangedListenerProxy(swigCPtr);
-                        // Must precede zeroing swigCPtr, because removal is keyed by the current
+                        // Must precede the delete, so a new listener at the freed address finds no
+                        // stale entry, and zeroing swigCPtr, because removal is keyed by the current
                         // handle value.
                         SwigDirectorDisconnect();
+                        BrasatecNativeBindings.CSharp_delete_ITrackingStateChangedListenerProxy(swigCPtr);
                     }
                     swigCPtr = new HandleRef(null, IntPtr.Zero);
                 }
@@ -93,7 +94,7 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
         }
         
         private void SwigDirectorConnect() {
-            GCHandle handle = GCHandle.Alloc(this);
+            GCHandle handle = GCHandle.Alloc(this, GCHandleType.Weak);
             this.swigGCHandle = handle;
 
             // Registers only when the runtime type declares trackingStateChanged with the exact
@@ -110,12 +111,13 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
         private void SwigDirectorDisconnect() {
             lock (swigHandles) {
                 swigHandles.Remove(swigCPtr.Handle);
+                if (swigGCHandle.IsAllocated) swigGCHandle.Free();
             }
         }
 
         /// <summary>
         /// Reflection match on name and exact parameter types across public and non-public instance
-        /// methods; the declaring type must be this class or a subclass.
+        /// methods; the declaring type must be a subclass of this class.
         /// </summary>
         private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
             MethodInfo[] methods = GetType().GetMethods(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
@@ -142,20 +144,21 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
             }
             
             if (targetMethod != null) {
-                return (typeof(ITrackingStateChangedListenerProxy).IsAssignableFrom(targetMethod.DeclaringType));
+                return (targetMethod.DeclaringType.IsSubclassOf(typeof(ITrackingStateChangedListenerProxy)));
             }
             return false;
         }
         /// <summary>
-        /// Native entry point; an unregistered pointer throws KeyNotFoundException, and the managed
-        /// handler executes under the map lock.
+        /// Native entry point; an unregistered pointer or a collected wrapper is skipped, and the
+        /// managed handler executes after the map lock is released.
         /// </summary>
         private static void SwigDirectorTrackingStateChanged(IntPtr cPtr, IntPtr eventPtr) {
             GCHandle target;
+            ITrackingStateChangedListenerProxy listener = null;
             lock (swigHandles) {
-                target = swigHandles[cPtr];
-                ((ITrackingStateChangedListenerProxy)target.Target).trackingStateChanged(new TrackingStateChangedEventProxy(eventPtr, false));
+                if (swigHandles.TryGetValue(cPtr, out target)) listener = (ITrackingStateChangedListenerProxy)target.Target;
             }
+            if (listener != null) listener.trackingStateChanged(new TrackingStateChangedEventProxy(eventPtr, false));
         }
         
         public delegate void SwigDelegateITrackingStateChangedListenerProxy_0(IntPtr cPtr, IntPtr eventPtr);

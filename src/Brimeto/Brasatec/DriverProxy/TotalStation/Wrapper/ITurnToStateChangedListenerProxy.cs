@@ -31,10 +31,10 @@ public partial class ITurnToStateChangedListenerProxy : IDisposable {
       if (swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          BrasatecNativeBindings.CSharp_delete_ITurnToStateChangedListenerProxy(swigCPtr);
-          // Without removal the static table would keep a stale handle keyed by a pointer that
-          // native code may reuse.
+          // Without removal, before the delete, the static table would keep a stale handle keyed by
+          // a pointer that native code may reuse.
           swigDirectorDisconnect();
+          BrasatecNativeBindings.CSharp_delete_ITurnToStateChangedListenerProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -77,7 +77,7 @@ public partial class ITurnToStateChangedListenerProxy : IDisposable {
 
   private void SwigDirectorConnect() {
     // The handle is weak so the table does not keep the listener alive; a listener collected while
-    // native code still calls it leaves a null target.
+    // native code still calls it leaves a null target, which the callback skips.
     swigGCHandle = GCHandle.Alloc(this, GCHandleType.Weak);
     // Only subclasses that override turnToStateChanged are registered, so a plain listener gets no
     // managed dispatch.
@@ -92,19 +92,21 @@ public partial class ITurnToStateChangedListenerProxy : IDisposable {
   private void swigDirectorDisconnect() {
     lock(SwigGCHandleTable) {
       SwigGCHandleTable.Remove(swigCPtr.Handle);
+      if (swigGCHandle.IsAllocated) swigGCHandle.Free();
     }
   }
 
   /// <summary>
-  /// Native code calls this with the pointer it knows; an unregistered pointer makes the lookup
-  /// throw KeyNotFoundException.
+  /// Native code calls this with the pointer it knows; an unregistered pointer is skipped. The
+  /// handler runs outside the table lock.
   /// </summary>
   private static void SwigDirectorturnToStateChanged(IntPtr jself, IntPtr turnToStateChangedEvent) {
     GCHandle gch;
+    ITurnToStateChangedListenerProxy listener = null;
     lock(SwigGCHandleTable) {
-       gch = (GCHandle) SwigGCHandleTable[jself];
-       ((ITurnToStateChangedListenerProxy)gch.Target).turnToStateChanged(new TurnToStateChangedEventProxy(turnToStateChangedEvent, false));
+       if (SwigGCHandleTable.TryGetValue(jself, out gch)) listener = (ITurnToStateChangedListenerProxy)gch.Target;
     }
+    if (listener != null) listener.turnToStateChanged(new TurnToStateChangedEventProxy(turnToStateChangedEvent, false));
   }
 
   /// <summary>

@@ -37,10 +37,10 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
         // from deleting the same native object twice.
         if(swigCPtr.Handle != IntPtr.Zero && swigCMemOwn) {
           swigCMemOwn = false;
-          BrasatecNativeBindings.CSharp_delete_ITurningStateChangedListenerProxy(swigCPtr);
-          // Removing the map entry stops native callbacks from resolving to this wrapper once its
-          // native object is gone.
+          // Removing the map entry before the native object is gone stops native callbacks from
+          // resolving to this wrapper, and a new listener at the freed address finds no stale entry.
           SwigDirectorDisconnect();
+          BrasatecNativeBindings.CSharp_delete_ITurningStateChangedListenerProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
         GC.SuppressFinalize(this);
@@ -83,7 +83,7 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
       // A weak handle lets the wrapper be collected even while native code still holds the
       // callback.
       swigDelegateITurningStateChangedListenerProxy_0 = GCHandle.Alloc(this, GCHandleType.Weak);
-      // A wrapper is registered for dispatch only when its runtime type has an
+      // A wrapper is registered for dispatch only when a subclass declares an
       // onTurningStateChanged taking one TurningStateChangedEventProxy.
       if (SwigDerivedClassHasMethod("onTurningStateChanged", swigMethodTypesITurningStateChangedListenerProxy_0)) {
         lock(swigDelegateCallbackMap) {
@@ -96,6 +96,7 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
     private void SwigDirectorDisconnect() {
       lock(swigDelegateCallbackMap) {
         swigDelegateCallbackMap.Remove(swigCPtr.Handle);
+        if (swigDelegateITurningStateChangedListenerProxy_0.IsAllocated) swigDelegateITurningStateChangedListenerProxy_0.Free();
       }
     }
 
@@ -112,7 +113,7 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
 
            return typesMatch;
          });
-      return methodInfo != null && typeof(ITurningStateChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+      return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ITurningStateChangedListenerProxy));
     }
 
     /// <summary>
@@ -124,11 +125,12 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
     private static Dictionary<IntPtr, GCHandle> swigDelegateCallbackMap = new Dictionary<IntPtr, GCHandle>();
     private static void SwigDirectorITurningStateChangedListenerProxy_onTurningStateChanged(IntPtr objarg, IntPtr turningStateChangedEvent) {
       GCHandle swigGCHandleTurningStateChangedListenerProxy_0;
+      ITurningStateChangedListenerProxy listener = null;
       lock(swigDelegateCallbackMap) {
-        // The indexer throws when the pointer has no registered wrapper.
-        swigGCHandleTurningStateChangedListenerProxy_0 = swigDelegateCallbackMap[objarg];
-        ((ITurningStateChangedListenerProxy)swigGCHandleTurningStateChangedListenerProxy_0.Target).onTurningStateChanged(new TurningStateChangedEventProxy(turningStateChangedEvent, false));
+        // A pointer with no registered wrapper, or a collected wrapper, is skipped.
+        if (swigDelegateCallbackMap.TryGetValue(objarg, out swigGCHandleTurningStateChangedListenerProxy_0)) listener = (ITurningStateChangedListenerProxy)swigGCHandleTurningStateChangedListenerProxy_0.Target;
       }
+      if (listener != null) listener.onTurningStateChanged(new TurningStateChangedEventProxy(turningStateChangedEvent, false));
     }
   }
 }

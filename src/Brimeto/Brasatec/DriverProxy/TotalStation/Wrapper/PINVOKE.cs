@@ -371,10 +371,10 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper
 					if (swigCMemOwn)
 					{
 						swigCMemOwn = false;
-						global::App.Calibration.BrasatecNativeBindings.CSharp_delete_ITargetChangedListenerProxy(swigCPtr);
-						// Unregisters only when this wrapper owned the native object; a non-owning
-						// wrapper leaves any registry entry in place.
+						// Unregisters only when this wrapper owned the native object, before it is
+						// deleted; a non-owning wrapper leaves any registry entry in place.
 						RemoveFromRegistry();
+						global::App.Calibration.BrasatecNativeBindings.CSharp_delete_ITargetChangedListenerProxy(swigCPtr);
 					}
 					swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
 				}
@@ -429,8 +429,8 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper
 		private void SwigDirectorConnect()
 		{
 			// Weak handle so the registry does not keep the listener alive; once the object is
-			// collected, handle.Target becomes null and a later callback for that pointer would
-			// fail on the cast call.
+			// collected, handle.Target becomes null and a later callback for that pointer is
+			// skipped.
 			selfHandle = System.Runtime.InteropServices.GCHandle.Alloc(this, System.Runtime.InteropServices.GCHandleType.Weak);
 			// Only listeners whose derived class overrides targetChanged are registered, so only
 			// those receive callbacks through SwigDirectorTargetChanged.
@@ -454,21 +454,30 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper
 			lock (listenerHandles)
 			{
 				listenerHandles.Remove(swigCPtr.Handle);
+				if (selfHandle.IsAllocated) selfHandle.Free();
 			}
 		}
 
 		/// <summary>
 		/// Static entry point the native side calls for every target change on a connected
 		/// listener. Looks up the managed object by its native pointer; a pointer that was never
-		/// registered, because the subclass did not override targetChanged, throws
-		/// KeyNotFoundException here.
+		/// registered, because the subclass did not override targetChanged, is skipped here. The
+		/// override runs after the lock is released.
 		/// </summary>
 		private static void SwigDirectorTargetChanged(nint cPtr, nint eventPtr)
 		{
+			ITargetChangedListenerProxy listener = null;
 			lock (listenerHandles)
 			{
-				System.Runtime.InteropServices.GCHandle handle = listenerHandles[cPtr];
-				((ITargetChangedListenerProxy)handle.Target).targetChanged(new TargetChangedEventProxy(eventPtr, false));
+				System.Runtime.InteropServices.GCHandle handle;
+				if (listenerHandles.TryGetValue(cPtr, out handle))
+				{
+					listener = (ITargetChangedListenerProxy)handle.Target;
+				}
+			}
+			if (listener != null)
+			{
+				listener.targetChanged(new TargetChangedEventProxy(eventPtr, false));
 			}
 		}
 	}
