@@ -67,11 +67,9 @@ OBS_GET(getDistanceAccuracyObservation, a, OT_DISTANCE_ACCURACY)
 OBS_GET(getTiltObservation, a, OT_TILT)
 OBS_GET(getTimeObservation, a, OT_TIME)
 EXPORT int CSharp_ITSObservationProxy_getObservationType(void* p) { TS_NEED(p, 0); return H<Observation>(p)->type; }
-EXPORT void* CSharp_ITSObservationProxy_clone(void* p) {
+EXPORT void* CSharp_ITSObservationProxy_clone(void* p) {   // the caller owns the copy
     TS_NEED(p, nullptr);
-    auto* o = H<Observation>(p);
-    o->clones.push_back(o->copy());   // the clone is handed out non-owned; the original keeps it
-    return o->clones.back();
+    return H<Observation>(p)->copy();
 }
 EXPORT void* CSharp_IAngleObservationProxy_getAngles(void* p) { TS_NEED(p, nullptr); return &H<Observation>(p)->angles; }
 OBS_D(IAnglePrecisionObservationProxy_getHorizontalAnglePrecision, o->a)

@@ -14,8 +14,6 @@ struct Observation : bst::Obj {
     int type = 0;
     bst::Angles angles;            // OT_ANGLE (returned non-owned by getAngles)
     double a = 0, b = 0;           // hz/v precision or accuracy, distance (a), trunnion/sighting, time (a)
-    std::vector<Observation*> clones;
-    ~Observation() override { for (auto* c : clones) delete c; }
     Observation* copy() const {
         auto* o = new Observation();
         o->type = type; o->angles = angles; o->a = a; o->b = b;

@@ -6,12 +6,14 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
 
 public class ISearchParameterAbsoluteAnglesProxy : ISearchParameterProxy {
   private HandleRef swigCPtr;
+  private bool swigCMemOwnDerived;
 
   /// <summary>
-  /// The base class gets the upcast pointer while this class keeps the derived one; both refer to
-  /// the same native object.
+  /// The base class gets the upcast smart pointer, a separate native allocation that it owns when this
+  /// wrapper owns; this class keeps the derived one. Both refer to the same native object.
   /// </summary>
   internal ISearchParameterAbsoluteAnglesProxy(IntPtr cPtr, bool cMemoryOwn) : base(BrasatecNativeBindings.CSharp_ISearchParameterAbsoluteAnglesProxy_SWIGSmartPtrUpcast(cPtr), cMemoryOwn) {
+    swigCMemOwnDerived = cMemoryOwn;
     swigCPtr = new HandleRef(this, cPtr);
   }
 
@@ -28,16 +30,14 @@ public class ISearchParameterAbsoluteAnglesProxy : ISearchParameterProxy {
   }
 
   /// <summary>
-  /// Releases the derived pointer first, then base.Dispose releases the upcast one; swigCMemOwn is
-  /// the base field, so after the derived delete the base skips its own delete.
+  /// Releases the derived pointer first, then base.Dispose releases the upcast one; each level keeps
+  /// its own ownership flag, so both are deleted.
   /// </summary>
   public override void Dispose() {
     lock(this) {
       if(swigCPtr.Handle != IntPtr.Zero) {
-        if(swigCMemOwn) {
-          // Clearing ownership before the delete also keeps base.Dispose from freeing the same
-          // native object a second time.
-          swigCMemOwn = false;
+        if(swigCMemOwnDerived) {
+          swigCMemOwnDerived = false;
           BrasatecNativeBindings.CSharp_delete_ISearchParameterAbsoluteAnglesProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);

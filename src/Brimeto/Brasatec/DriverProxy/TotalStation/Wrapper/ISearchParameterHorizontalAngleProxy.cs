@@ -6,12 +6,14 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
 
 public class ISearchParameterHorizontalAngleProxy : ISearchParameterProxy {
   private HandleRef swigCPtr;
+  private bool swigCMemOwnDerived;
 
   /// <summary>
-  /// Upcast pointer goes to the base; swigCPtr keeps the derived address for horizontal-angle
-  /// calls.
+  /// Upcast smart pointer, a separate native allocation, goes to the base, which owns it when this
+  /// wrapper owns; swigCPtr keeps the derived address for horizontal-angle calls.
   /// </summary>
   internal ISearchParameterHorizontalAngleProxy(IntPtr cPtr, bool cMemoryOwn) : base(BrasatecNativeBindings.CSharp_ISearchParameterHorizontalAngleProxy_SWIGSmartPtrUpcast(cPtr), cMemoryOwn) {
+    swigCMemOwnDerived = cMemoryOwn;
     swigCPtr = new HandleRef(this, cPtr);
   }
 
@@ -24,14 +26,14 @@ public class ISearchParameterHorizontalAngleProxy : ISearchParameterProxy {
   }
 
   /// <summary>
-  /// Derived pointer is freed before base.Dispose; ownership is cleared first so the base does not
-  /// delete again.
+  /// Derived pointer is freed before base.Dispose, which frees the upcast one; this level's ownership
+  /// is cleared first so it does not delete again.
   /// </summary>
   public override void Dispose() {
     lock(this) {
       if(swigCPtr.Handle != IntPtr.Zero) {
-        if(swigCMemOwn) {
-          swigCMemOwn = false;
+        if(swigCMemOwnDerived) {
+          swigCMemOwnDerived = false;
           BrasatecNativeBindings.CSharp_delete_ISearchParameterHorizontalAngleProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);

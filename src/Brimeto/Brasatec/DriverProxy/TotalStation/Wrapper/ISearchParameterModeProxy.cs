@@ -6,11 +6,14 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
 
 public class ISearchParameterModeProxy : ISearchParameterProxy {
   private HandleRef swigCPtr;
+  private bool swigCMemOwnDerived;
 
   /// <summary>
-  /// Base receives the upcast pointer; this class keeps the derived one for mode calls.
+  /// Base receives, and owns when this wrapper owns, the separately allocated upcast smart pointer;
+  /// this class keeps the derived one for mode calls.
   /// </summary>
   internal ISearchParameterModeProxy(IntPtr cPtr, bool cMemoryOwn) : base(BrasatecNativeBindings.CSharp_ISearchParameterModeProxy_SWIGSmartPtrUpcast(cPtr), cMemoryOwn) {
+    swigCMemOwnDerived = cMemoryOwn;
     swigCPtr = new HandleRef(this, cPtr);
   }
 
@@ -23,13 +26,14 @@ public class ISearchParameterModeProxy : ISearchParameterProxy {
   }
 
   /// <summary>
-  /// Ownership is cleared before the native delete so base.Dispose skips a second free.
+  /// This level's ownership is cleared before the native delete so a second Dispose skips it;
+  /// base.Dispose then frees the upcast smart pointer.
   /// </summary>
   public override void Dispose() {
     lock(this) {
       if(swigCPtr.Handle != IntPtr.Zero) {
-        if(swigCMemOwn) {
-          swigCMemOwn = false;
+        if(swigCMemOwnDerived) {
+          swigCMemOwnDerived = false;
           BrasatecNativeBindings.CSharp_delete_ISearchParameterModeProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);

@@ -60,8 +60,8 @@ public class ITSObservationProxy : IDisposable {
   }
 
   public virtual ITSObservationProxy clone() {
-    // The clone is wrapped as non-owning, so disposing it never deletes the native copy.
-    ITSObservationProxy ret = new ITSObservationProxy(BrasatecNativeBindings.CSharp_ITSObservationProxy_clone(swigCPtr), false);
+    // The clone is a new native object, so the wrapper owns it and disposing it deletes the copy.
+    ITSObservationProxy ret = new ITSObservationProxy(BrasatecNativeBindings.CSharp_ITSObservationProxy_clone(swigCPtr), true);
     if (BrasatecNativeBindings.PendingExceptionState.HasPendingException) throw BrasatecNativeBindings.PendingExceptionState.TakePendingException();
     return ret;
   }
