@@ -94,7 +94,7 @@ internal class SearchAdapter : BrasatecSearchBase
             case SearchParameterType.AbsoluteAngles:
                 return new SearchAngles(searchParameterProxy);
             case SearchParameterType.SearchMode:
-                return new SearchMode2(searchParameterProxy);
+                return new SearchParameterModeAdapter(searchParameterProxy);
             case SearchParameterType.SearchView:
                 return new SearchParameterViewAdapter(searchParameterProxy);
             case SearchParameterType.Target:

@@ -106,7 +106,7 @@ namespace App.Calibration {
                 case SearchParameterType.AngularAccuracy: return new SearchRelativeAngles(result);
                 case SearchParameterType.MaximumSearchTime: return new SearchHorizontalAngle(result);
                 case SearchParameterType.MinimumNumberOfObservations: return new SearchAngles(result);
-                case SearchParameterType.SearchCriteria: return new SearchMode2(result);
+                case SearchParameterType.SearchCriteria: return new SearchParameterModeAdapter(result);
                 case SearchParameterType.View: return new SearchParameterViewAdapter(result);
                 case SearchParameterType.TargetMode: return new SearchParameterTargetModeAdapter(result);
 

@@ -64,12 +64,12 @@ namespace App.Calibration
         }
     }
 
-    internal class ServoFocus2 : BrasatecServoFocusBase
+    internal class ServoFocusAdapter : BrasatecServoFocusBase
     {
         private readonly TotalStationSensor _TotalStation;
         private readonly IBrasatecServoFocusProxy _ProxyObject;
 
-        public ServoFocus2(TotalStationSensor totalStation, IBrasatecInterfaceProxy proxy)
+        public ServoFocusAdapter(TotalStationSensor totalStation, IBrasatecInterfaceProxy proxy)
         {
             _TotalStation = totalStation;
 

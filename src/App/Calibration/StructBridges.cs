@@ -13,11 +13,11 @@ namespace App.Calibration
     /// Search mode kept in step with the driver proxy; values are translated both ways through
     /// SearchModeMapping.
     /// </summary>
-    internal class SearchMode2 : SearchParameterMode, IProxyObjectHolder<ISearchParameterProxy>
+    internal class SearchParameterModeAdapter : SearchParameterMode, IProxyObjectHolder<ISearchParameterProxy>
     {
         private ISearchParameterProxy _ProxyObject;
 
-        public SearchMode2(ISearchParameterProxy proxy)
+        public SearchParameterModeAdapter(ISearchParameterProxy proxy)
             : base(MappingTable<SearchModeMapping, SearchMode, SearchModeProxy>.Map.MapValueToKey(ISearchParameterProxy.getSearchParameterMode(proxy).getSearchMode()))
         {
             ProxyObject = proxy;

@@ -104,7 +104,7 @@ namespace App.Calibration
 
             if (typeof(T) == typeof(IBrasatecServoFocus))
             {
-                brasatecInterface = new ServoFocus2(this, _sensorProxy.getInterface(BrasatecInterfaceTypeProxy.SERVO_FOCUS));
+                brasatecInterface = new ServoFocusAdapter(this, _sensorProxy.getInterface(BrasatecInterfaceTypeProxy.SERVO_FOCUS));
                 _interfaceDictionary.Add(typeof(IBrasatecServoFocus), brasatecInterface);
                 return (T)brasatecInterface;
             }
@@ -121,11 +121,11 @@ namespace App.Calibration
                 _interfaceDictionary.Add(typeof(IBrasatecTracking), brasatecInterface);
                 return (T)brasatecInterface;
             }
-            // TrackLight2 throws NotConnectedException from its constructor when the instrument is
+            // TrackLightAdapter throws NotConnectedException from its constructor when the instrument is
             // not connected; the adapter is then not stored and the next request tries again.
             if (typeof(T) == typeof(IBrasatecTrackLight))
             {
-                brasatecInterface = new TrackLight2(this, _sensorProxy.getInterface(BrasatecInterfaceTypeProxy.TRACK_LIGHT));
+                brasatecInterface = new TrackLightAdapter(this, _sensorProxy.getInterface(BrasatecInterfaceTypeProxy.TRACK_LIGHT));
                 _interfaceDictionary.Add(typeof(IBrasatecTrackLight), brasatecInterface);
                 return (T)brasatecInterface;
             }

@@ -14,7 +14,7 @@ namespace App.Calibration
     /// Track light adapter that checks the connection before every driver call and converts between
     /// app and driver state values.
     /// </summary>
-    class TrackLight2 : BrasatecTrackLightBase
+    class TrackLightAdapter : BrasatecTrackLightBase
     {
         private readonly TotalStationSensor _sensor;
         private readonly IBrasatecTrackLightProxy _trackLightProxy;
@@ -32,7 +32,7 @@ namespace App.Calibration
             }
         }
 
-        public TrackLight2(TotalStationSensor sensor, IBrasatecInterfaceProxy trackLightProxy)
+        public TrackLightAdapter(TotalStationSensor sensor, IBrasatecInterfaceProxy trackLightProxy)
         {
             _sensor = sensor;
             // Checked before the proxy is wrapped so an adapter is never built for a disconnected
