@@ -220,13 +220,13 @@ namespace App.Calibration
             }
             else if (TSObservationTypeProxy.OT_DistanceObservationAccuracy == observationType)
             {
-                var distaceAccPayload = ITSObservationProxy.getDistanceAccuracyObservation(observationProxy);
-                return new DistanceAccuracyObservation(distaceAccPayload.getSlopeDistanceAccuracy());
+                var distanceAccPayload = ITSObservationProxy.getDistanceAccuracyObservation(observationProxy);
+                return new DistanceAccuracyObservation(distanceAccPayload.getSlopeDistanceAccuracy());
             }
             else if (TSObservationTypeProxy.OT_DistanceObservation == observationType)
             {
-                var distacePayload = ITSObservationProxy.getDistanceObservation(observationProxy);
-                return new DistanceObservation(distacePayload.getSlopeDistance());
+                var distancePayload = ITSObservationProxy.getDistanceObservation(observationProxy);
+                return new DistanceObservation(distancePayload.getSlopeDistance());
             }
             else if (TSObservationTypeProxy.OT_DistanceObservationPrecision == observationType)
             {

@@ -46,8 +46,8 @@ namespace App.Calibration
 
         public bool UseWeakSignal
         {
-            get { return getAdvancedProxyAndroid.isUsingWeakSignal(); }
-            set { getAdvancedProxyAndroid.useWeakSignal(value); }
+            get { return AdvancedProxy.isUsingWeakSignal(); }
+            set { AdvancedProxy.useWeakSignal(value); }
         }
 
         /// <summary>
@@ -56,30 +56,30 @@ namespace App.Calibration
         /// </summary>
         public double DRSearchRangeMinLimit
         {
-            get { return getAdvancedProxyAndroid.getDRSearchRangeMinLimit(); }
+            get { return AdvancedProxy.getDRSearchRangeMinLimit(); }
         }
 
         public double DRSearchRangeMaxLimit
         {
-            get { return getAdvancedProxyAndroid.getDRSearchRangeMaxLimit(); }
+            get { return AdvancedProxy.getDRSearchRangeMaxLimit(); }
         }
 
         public double DRSearchRangeMin
         {
-            get { return getAdvancedProxyAndroid.getDRSearchRangeMin(); }
-            set { getAdvancedProxyAndroid.setDRSearchRangeMin(value); }
+            get { return AdvancedProxy.getDRSearchRangeMin(); }
+            set { AdvancedProxy.setDRSearchRangeMin(value); }
         }
 
         public double DRSearchRangeMax
         {
-            get { return getAdvancedProxyAndroid.getDRSearchRangeMax(); }
-            set { getAdvancedProxyAndroid.setDRSearchRangeMax(value); }
+            get { return AdvancedProxy.getDRSearchRangeMax(); }
+            set { AdvancedProxy.setDRSearchRangeMax(value); }
         }
 
         /// <summary>
         /// Re-fetches the advanced view of the proxy on every access instead of caching it.
         /// </summary>
-        private IDirectReflexAdvancedTargetProxy getAdvancedProxyAndroid
+        private IDirectReflexAdvancedTargetProxy AdvancedProxy
         {
             get { return ITargetProxy.getDirectReflexAdvancedTarget(ProxyObject); }
         }

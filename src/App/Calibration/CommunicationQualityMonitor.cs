@@ -74,7 +74,7 @@ namespace App.Calibration
     {
       #region private
       private IEventInvokeQueue<LinkQualityChangedEventArgs> _eventInvokeQueue;
-      private EventHandler<LinkQualityChangedEventArgs> _eventHander;
+      private EventHandler<LinkQualityChangedEventArgs> _eventHandler;
       #endregion
 
       #region implementation of IListenerBridge<LinkQualityChangedEventArgs>
@@ -87,8 +87,8 @@ namespace App.Calibration
       
       public EventHandler<LinkQualityChangedEventArgs> EventHandler
       {
-        get { return _eventHander; }
-        set { _eventHander = value; }
+        get { return _eventHandler; }
+        set { _eventHandler = value; }
       }
 
       #endregion

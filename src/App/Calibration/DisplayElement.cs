@@ -58,7 +58,7 @@ namespace App.Calibration
 				// from the element, so an oversized picture throws before anything is sent. The
 				// stream is stored only after setStream, so a failed conversion leaves the getter
 				// returning the previous stream. A null value skips conversion and passes null on.
-				var bitmap = BitmapArrayConveter (value, 127, MaxBitmapWidth, MaxBitmapHeight);
+				var bitmap = BitmapArrayConverter (value, 127, MaxBitmapWidth, MaxBitmapHeight);
 				IDisplayElementProxy.getDisplayElementBitmap (ProxyObject).setStream (bitmap);
 				this.stream = value;
 			}
@@ -72,7 +72,7 @@ namespace App.Calibration
 		/// <param name="maxHeight">Max height of destination array.</param>
 		/// <param name="threshold">Bright threshold of black and white pixel.</param>
 		/// Return byte array bitmap buffer one bit per pixel style
-		private static byte[] BitmapArrayConveter(System.IO.Stream stream, int threshold, int maxWidth, int maxHeight)
+		private static byte[] BitmapArrayConverter(System.IO.Stream stream, int threshold, int maxWidth, int maxHeight)
 		{
 			// A null stream yields null rather than an exception, and any error from reading or
 			// converting reaches the caller unchanged.
@@ -215,9 +215,9 @@ namespace App.Calibration
 			byte[] destination = new byte[width * destinationStrideLength];
 
 			// Start address of the first row in the source buffer
-			int getColorRGB = 0;
+			int rowStart = 0;
 			if (pitch < 0)
-				getColorRGB = -pitch * (height - 1);
+				rowStart = -pitch * (height - 1);
 
 			// Each output byte holds eight vertically stacked pixels of one column: source row y
 			// sets bit y mod 8 in byte (y / 8) * width + x. For width 4 and height 10 the output
@@ -231,7 +231,7 @@ namespace App.Calibration
 			while (pixelIndex < height)
 			{
 				// Point at the current pixel being converted
-				int bitmapIndex = getColorRGB;
+				int bitmapIndex = rowStart;
 				for (int destinationIndex = 0; destinationIndex < width; destinationIndex++)
 				{
 					// Blue, green and red bytes are weighted 117, 601 and 306. The weights add up
@@ -244,7 +244,7 @@ namespace App.Calibration
 				}
 
 				// Scan top to bottom
-				getColorRGB += pitch;
+				rowStart += pitch;
 				// After the eighth row of a band, the next band starts width bytes further on and
 				// the mask restarts at bit 0.
 				if (pixel == 128)

@@ -20,27 +20,27 @@ namespace App.Calibration
         /// Connection state is read from this sensor on every call, since the instrument can
         /// disconnect after construction.
         /// </summary>
-        private readonly TotalStationSensor m_Driver;
-        private readonly IBrasatecTargetAimingProxy m_targetAimingSnsr;
+        private readonly TotalStationSensor m_Sensor;
+        private readonly IBrasatecTargetAimingProxy m_targetAimingProxy;
         private readonly object m_lock = new object();
         #endregion
         #region Constructor
 
         /// <summary>
-        /// Constructor to initialize the BrasatecTargetAiming snsr proxy.
+        /// Constructor to initialize the BrasatecTargetAiming proxy.
         /// </summary>
         public TargetAimingDriver(
-            TotalStationSensor driver, 
+            TotalStationSensor sensor, 
             IBrasatecInterfaceProxy brasatecInterface) : base()
         {
-            this.m_Driver = driver;
+            this.m_Sensor = sensor;
             // The proxy is not created unless the instrument is connected, so a driver instance
             // never exists without one.
-            if (m_Driver.ConnectionState != ConnectionState.Connected)
+            if (m_Sensor.ConnectionState != ConnectionState.Connected)
             {
                 throw new NotConnectedException();
             }
-            m_targetAimingSnsr = IBrasatecTargetAimingProxy.getTargetAiming(brasatecInterface);
+            m_targetAimingProxy = IBrasatecTargetAimingProxy.getTargetAiming(brasatecInterface);
         }
         #endregion
 
@@ -48,13 +48,13 @@ namespace App.Calibration
 
         public override IEnumerable<TargetAimingParameterType> ListSupportedParameterTypes()
         {
-            if (m_Driver.ConnectionState != ConnectionState.Connected)
+            if (m_Sensor.ConnectionState != ConnectionState.Connected)
             {
                 throw new NotConnectedException();
             }
             // Because this method uses yield return, the connection check above only runs once the
             // caller starts enumerating, not when the method is called.
-            foreach (var item in m_targetAimingSnsr.listSupportedParameterTypes())
+            foreach (var item in m_targetAimingProxy.listSupportedParameterTypes())
             {
                 // Each type reported by the proxy is converted back through ParameterTypeMap, so a
                 // proxy value with no entry in Fill cannot be mapped.
@@ -84,7 +84,7 @@ namespace App.Calibration
             // read-modify-write on the same proxy parameter.
             lock (m_lock)
             {
-                if (m_Driver.ConnectionState != ConnectionState.Connected)
+                if (m_Sensor.ConnectionState != ConnectionState.Connected)
                 {
                     throw new NotConnectedException();
                 }
@@ -105,10 +105,10 @@ namespace App.Calibration
                     // time is changed, so any other settings it holds are sent back as they were
                     // read.
                     targetAimingParameter_proxy = ITargetAimingParameterProxy.getTargetAimingParameterLostTargetFollowTime(
-                        m_targetAimingSnsr.getTargetAimingParameter(TargetAimingParameterTypeProxy.TAPT_LostTargetFollowTime));
+                        m_targetAimingProxy.getTargetAimingParameter(TargetAimingParameterTypeProxy.TAPT_LostTargetFollowTime));
                     targetAimingParameter_proxy.setLostTargetFollowTime(parmeter_managed.LostTargetFollowTime);
                     // use it to set parameter
-                    m_targetAimingSnsr.setTargetAimingParameter(targetAimingParameter_proxy);
+                    m_targetAimingProxy.setTargetAimingParameter(targetAimingParameter_proxy);
                 }
                 else
                 {
@@ -121,7 +121,7 @@ namespace App.Calibration
         {
             lock (m_lock)
             {
-                if (m_Driver.ConnectionState != ConnectionState.Connected)
+                if (m_Sensor.ConnectionState != ConnectionState.Connected)
                 {
                     throw new NotConnectedException();
                 }
@@ -133,7 +133,7 @@ namespace App.Calibration
                     
                     // Instantiate the proxy parameter
                     ITargetAimingParameterLostTargetFollowTimeProxy TargetParameter = ITargetAimingParameterProxy.getTargetAimingParameterLostTargetFollowTime(
-                        m_targetAimingSnsr.getTargetAimingParameter(TargetAimingParameterTypeProxy.TAPT_LostTargetFollowTime));
+                        m_targetAimingProxy.getTargetAimingParameter(TargetAimingParameterTypeProxy.TAPT_LostTargetFollowTime));
 
                     // Get parameter
                     Retvalue.LostTargetFollowTime = TargetParameter.getLostTargetFollowTime();

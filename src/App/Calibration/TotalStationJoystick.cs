@@ -18,23 +18,23 @@ namespace App.Calibration
   /// </summary>
   internal class TotalStationJoystick : BrasatecJoystickBase
   {
-    private readonly TotalStationSensor _totalStationBase;
+    private readonly TotalStationSensor _totalStationSensor;
     private readonly IBrasatecJoystickProxy _brasatecJoystickProxy;
     private readonly ListenerBridgeContainer<TurningStateChangedEventArgs, TurningStateListener> _turningStateChangedListener;
     
     private IJoystickTurnProxy _lastStartedTurnProxy;
 
-    public TotalStationJoystick(TotalStationSensor totalStationBase, IBrasatecInterfaceProxy brasatecInterfaceProxyWrapper)
+    public TotalStationJoystick(TotalStationSensor totalStationSensor, IBrasatecInterfaceProxy brasatecInterfaceProxyWrapper)
     {
-      _totalStationBase = totalStationBase;
+      _totalStationSensor = totalStationSensor;
       // Checked before any proxy is obtained, so a disconnected sensor never gets a joystick or
       // listener registration.
-      if (_totalStationBase.ConnectionState != ConnectionState.Connected)
+      if (_totalStationSensor.ConnectionState != ConnectionState.Connected)
         throw new NotConnectedException();
       _brasatecJoystickProxy = IBrasatecJoystickProxy.getBrasatecJoystick(brasatecInterfaceProxyWrapper);
       // Registration with the native proxy goes through this container so that managed handlers
       // map onto the driver's add and remove listener calls.
-      _turningStateChangedListener = new ListenerBridgeContainer<TurningStateChangedEventArgs, TurningStateListener>(totalStationBase,
+      _turningStateChangedListener = new ListenerBridgeContainer<TurningStateChangedEventArgs, TurningStateListener>(totalStationSensor,
                                                                                                       _brasatecJoystickProxy.addTurningStateChangedListener,
                                                                                                       _brasatecJoystickProxy.removeTurningStateChangedListener);
     }
@@ -53,7 +53,7 @@ namespace App.Calibration
     }
     public override IEnumerable<JoystickTurnType> ListSupportedTurnTypes()
     {
-      if (_totalStationBase.ConnectionState != ConnectionState.Connected) throw new NotConnectedException();
+      if (_totalStationSensor.ConnectionState != ConnectionState.Connected) throw new NotConnectedException();
       var nativeSupportedJoystickTurnTypes = _brasatecJoystickProxy.listSupportedTurnTypes();
       // Deferred: the native list is mapped only when the caller enumerates it, and a driver type
       // missing from TurnTypeMap fails at that point.
@@ -62,7 +62,7 @@ namespace App.Calibration
 
     public override IJoystickTurn CreateTurn(JoystickTurnType turnType)
     {
-      if (_totalStationBase.ConnectionState != ConnectionState.Connected) throw new NotConnectedException();
+      if (_totalStationSensor.ConnectionState != ConnectionState.Connected) throw new NotConnectedException();
 
       // The native turn is created before the switch, so an unmapped or unhandled type can fail
       // only after the driver call has been made.
@@ -81,7 +81,7 @@ namespace App.Calibration
 
     public override void StartJoystick(IJoystickTurn turn)
     {
-      if (_totalStationBase.ConnectionState != ConnectionState.Connected) throw new NotConnectedException();
+      if (_totalStationSensor.ConnectionState != ConnectionState.Connected) throw new NotConnectedException();
       // Only turns created by CreateTurn carry a native proxy; any other IJoystickTurn
       // implementation is rejected.
       var joystickTurn = turn as IProxyObjectHolder<IJoystickTurnProxy>;
@@ -93,7 +93,7 @@ namespace App.Calibration
 
     public override void StopJoystick()
     {
-      if (_totalStationBase.ConnectionState != ConnectionState.Connected) throw new NotConnectedException();
+      if (_totalStationSensor.ConnectionState != ConnectionState.Connected) throw new NotConnectedException();
       _brasatecJoystickProxy.stopJoystick();
       // Cleared only after the driver accepts the stop, so if stopJoystick throws, the last
       // started turn stays recorded.

@@ -160,18 +160,18 @@ namespace App.Calibration
 			}
 		}
 
-		public TrackingSensor(TotalStationSensor _Parent, IBrasatecInterfaceProxy _ParentProxy) : base(_Parent)
+		public TrackingSensor(TotalStationSensor parent, IBrasatecInterfaceProxy brasatecInterface) : base(parent)
 		{
-			this.parentSensor = _Parent;
+			this.parentSensor = parent;
 			// Checked before the driver proxy is fetched, so a tracking object is never built for
 			// a disconnected instrument.
 			if ((this.parentSensor.ConnectionState != ConnectionState.Connected))
 			{
 				throw new NotConnectedException();
 			}
-			this.trackingProxy = IBrasatecTrackingProxy.getBrasatecTracking(_ParentProxy);
-			this.stateChangedListeners = new ListenerBridgeContainer<TrackingStateChangedEventArgs, TrackingStateChangedListener>(_Parent, new Action<TrackingStateChangedListener>(this.trackingProxy.addTrackingStateChangedListener), new Action<TrackingStateChangedListener>(this.trackingProxy.removeTrackingStateChangedListener));
-			this.observationsListeners = new ListenerBridgeContainer<TrackingObservationsEventArgs, TrackingObservationsListener>(_Parent, new Action<TrackingObservationsListener>(this.trackingProxy.addTrackingObservationsListener), new Action<TrackingObservationsListener>(this.trackingProxy.removeTrackingObservationsListener));
+			this.trackingProxy = IBrasatecTrackingProxy.getBrasatecTracking(brasatecInterface);
+			this.stateChangedListeners = new ListenerBridgeContainer<TrackingStateChangedEventArgs, TrackingStateChangedListener>(parent, new Action<TrackingStateChangedListener>(this.trackingProxy.addTrackingStateChangedListener), new Action<TrackingStateChangedListener>(this.trackingProxy.removeTrackingStateChangedListener));
+			this.observationsListeners = new ListenerBridgeContainer<TrackingObservationsEventArgs, TrackingObservationsListener>(parent, new Action<TrackingObservationsListener>(this.trackingProxy.addTrackingObservationsListener), new Action<TrackingObservationsListener>(this.trackingProxy.removeTrackingObservationsListener));
 		}
 
 		public override IEnumerable<TrackingMode> ListSupportedTrackingModes()
