@@ -57,7 +57,7 @@ namespace App.Calibration
                             steps.Add(stepMapper.MapStep(stepProxy));
                         }
                     }
-                    finally { if (stepEnumerator != null) ((IDisposable)stepEnumerator).Dispose();}
+                    finally { if (stepEnumerator != null) stepEnumerator.Dispose();}
                 }
                 return steps;
             }
@@ -69,9 +69,8 @@ namespace App.Calibration
             {
                 stepChangedListeners.Add(value);
                 // Each subscription hands the step mapper to the shared bridge listener, so raised
-                // events carry steps mapped the same way as Steps. The cast requires stepMapper to
-                // be a StepMapper at runtime.
-                stepChangedListeners.GetListener().SetStepMapper((StepMapper)stepMapper);
+                // events carry steps mapped the same way as Steps.
+                stepChangedListeners.GetListener().SetStepMapper(stepMapper);
             }
 
             remove

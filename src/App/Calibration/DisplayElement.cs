@@ -237,7 +237,7 @@ namespace App.Calibration
 					// Blue, green and red bytes are weighted 117, 601 and 306. The weights add up
 					// to 1024, so the shift by 10 gives a grey level from 0 to 255. Pure red gives
 					// 255 * 306 >> 10 = 76, which is below 127 and so prints dark.
-					greyColor = ((int)source[bitmapIndex + 2] * 306 + (int)source[bitmapIndex + 1] * 601 + (int)source[bitmapIndex] * 117) >> 10;
+					greyColor = (source[bitmapIndex + 2] * 306 + source[bitmapIndex + 1] * 601 + source[bitmapIndex] * 117) >> 10;
 					if (greyColor < threshold)
 						destination[destinationRowIndex + destinationIndex] |= pixel;
 					bitmapIndex += depth / 8;

@@ -31,7 +31,7 @@ namespace App.Calibration
                 // The managed value is set first, so if the native setter throws, the two copies
                 // can disagree until UpdateFromProxy runs.
                 base.StandardDeviation = value;
-                GetDPProxy(ProxyObject).setStandardDeviation((double)value);
+                GetDPProxy(ProxyObject).setStandardDeviation(value);
             }
         }
 

@@ -44,13 +44,13 @@ namespace App.Calibration
                 }
 
                 IServiceRequiredInfoProxy serviceRequiredInfoProxy = IServiceInfoProxy.getServiceRequiredInfo(_ProxyObject.getInfo(ServiceInfoTypeProxy.SIT_ServiceRequiredInfo));
-                if (serviceRequiredInfoProxy != (IServiceRequiredInfoProxy)null)
+                if (serviceRequiredInfoProxy != null)
                 {
                     yield return new ServiceRequiredInfo { Value = serviceRequiredInfoProxy.getValue() };
                 }
 
                 INextServiceDateInfoProxy nextServiceDateInfoProxy = IServiceInfoProxy.getNextServiceDateInfo(_ProxyObject.getInfo(ServiceInfoTypeProxy.SIT_NextServiceDate));
-                if (nextServiceDateInfoProxy != (INextServiceDateInfoProxy)null)
+                if (nextServiceDateInfoProxy != null)
                 {
                     // Device sends seconds since the Unix epoch in UTC; the result is converted to
                     // local time, e.g. 86400 becomes 1970-01-02 00:00 UTC shown in the local zone.
@@ -60,14 +60,14 @@ namespace App.Calibration
                 }
 
                 IRuntimeInfoProxy runtimeInfoProxy = IServiceInfoProxy.getRuntimeInfo(_ProxyObject.getInfo(ServiceInfoTypeProxy.SIT_RuntimeInfo));
-                if (runtimeInfoProxy != (IRuntimeInfoProxy)null)
+                if (runtimeInfoProxy != null)
                 {
                     // Runtime arrives in seconds, e.g. 3661 gives 1 h 1 min 1 s.
                     yield return new RuntimeInfo { Value = new TimeSpan(0, 0, runtimeInfoProxy.getValue()) };
                 }
 
                 IRuntimeLeftInfoProxy runtimeLeftInfoProxy = IServiceInfoProxy.getRuntimeLeftInfo(_ProxyObject.getInfo(ServiceInfoTypeProxy.SIT_RuntimeLeftInfo));
-                if (runtimeLeftInfoProxy != (IRuntimeLeftInfoProxy)null)
+                if (runtimeLeftInfoProxy != null)
                 {
                     // Unlike the other runtimes, remaining runtime arrives in hours, e.g. 5 gives
                     // a 5 h span.
@@ -75,20 +75,20 @@ namespace App.Calibration
                 }
 
                 ILaserNeedsServiceInfoProxy laserNeedsServiceInfoProxy = IServiceInfoProxy.getLaserNeedsServiceInfo(_ProxyObject.getInfo(ServiceInfoTypeProxy.SIT_LaserNeedsService));
-                if (laserNeedsServiceInfoProxy != (ILaserNeedsServiceInfoProxy)null)
+                if (laserNeedsServiceInfoProxy != null)
                 {
                     yield return new LaserNeedsServiceInfo(laserNeedsServiceInfoProxy.getValue());
                 }
 
                 ILaserLowPowerRuntimeInfoProxy laserLowPowerRuntimeInfoProxy = IServiceInfoProxy.getLaserLowPowerRuntimeInfo(_ProxyObject.getInfo(ServiceInfoTypeProxy.SIT_LaserLowPowerRuntime));
-                if (laserLowPowerRuntimeInfoProxy != (ILaserLowPowerRuntimeInfoProxy)null)
+                if (laserLowPowerRuntimeInfoProxy != null)
                 {
                     // Laser runtimes arrive in seconds, like total runtime.
                     yield return new LaserLowPowerRuntimeInfo(new TimeSpan(0, 0, laserLowPowerRuntimeInfoProxy.getValue()));
                 }
 
                 ILaserHighPowerRuntimeInfoProxy laserHighPowerRuntimeInfoProxy = IServiceInfoProxy.getLaserHighPowerRuntimeInfo(_ProxyObject.getInfo(ServiceInfoTypeProxy.SIT_LaserHighPowerRuntime));
-                if (laserHighPowerRuntimeInfoProxy != (ILaserHighPowerRuntimeInfoProxy)null)
+                if (laserHighPowerRuntimeInfoProxy != null)
                 {
                     yield return new LaserHighPowerRuntimeInfo(new TimeSpan(0, 0, laserHighPowerRuntimeInfoProxy.getValue()));
                 }

@@ -42,7 +42,7 @@ namespace App.Calibration
 				// The queue is read once into a local so a concurrent reset cannot turn it null
 				// between the check and the enqueue; with no queue the event is dropped.
 				var eventInvokeQueue = this.EventInvokeQueue;
-				if ((eventInvokeQueue == null)) 
+				if (eventInvokeQueue == null)
 					return;
 
 				// Any driver state without an entry in TrackingStateMap falls to MapValueToKey to
@@ -74,7 +74,7 @@ namespace App.Calibration
 				if (succeeded)
 				{
 					var validInvokeQueue = this.EventInvokeQueue;
-					if ((validInvokeQueue == null))
+					if (validInvokeQueue == null)
 						return;
 
 					// A null exception argument marks the observations as valid.
@@ -91,7 +91,7 @@ namespace App.Calibration
 				// Read again here, after the conversion work, with the same drop-when-null rule as
 				// the success path.
 				var eventInvokeQueue = this.EventInvokeQueue;
-				if ((eventInvokeQueue == null)) 
+				if (eventInvokeQueue == null)
 					return;
 				
 				eventInvokeQueue.Enqueue(new TrackingObservationsEventArgs(container, exceptionToArgs));
@@ -152,7 +152,7 @@ namespace App.Calibration
 		{
 			get
 			{
-				if ((this.parentSensor.ConnectionState != ConnectionState.Connected))
+				if (this.parentSensor.ConnectionState != ConnectionState.Connected)
 				{
 					throw new NotConnectedException();
 				}
@@ -165,20 +165,20 @@ namespace App.Calibration
 			this.parentSensor = parent;
 			// Checked before the driver proxy is fetched, so a tracking object is never built for
 			// a disconnected instrument.
-			if ((this.parentSensor.ConnectionState != ConnectionState.Connected))
+			if (this.parentSensor.ConnectionState != ConnectionState.Connected)
 			{
 				throw new NotConnectedException();
 			}
 			this.trackingProxy = IBrasatecTrackingProxy.getBrasatecTracking(brasatecInterface);
-			this.stateChangedListeners = new ListenerBridgeContainer<TrackingStateChangedEventArgs, TrackingStateChangedListener>(parent, new Action<TrackingStateChangedListener>(this.trackingProxy.addTrackingStateChangedListener), new Action<TrackingStateChangedListener>(this.trackingProxy.removeTrackingStateChangedListener));
-			this.observationsListeners = new ListenerBridgeContainer<TrackingObservationsEventArgs, TrackingObservationsListener>(parent, new Action<TrackingObservationsListener>(this.trackingProxy.addTrackingObservationsListener), new Action<TrackingObservationsListener>(this.trackingProxy.removeTrackingObservationsListener));
+			this.stateChangedListeners = new ListenerBridgeContainer<TrackingStateChangedEventArgs, TrackingStateChangedListener>(parent, this.trackingProxy.addTrackingStateChangedListener, this.trackingProxy.removeTrackingStateChangedListener);
+			this.observationsListeners = new ListenerBridgeContainer<TrackingObservationsEventArgs, TrackingObservationsListener>(parent, this.trackingProxy.addTrackingObservationsListener, this.trackingProxy.removeTrackingObservationsListener);
 		}
 
 		public override IEnumerable<TrackingMode> ListSupportedTrackingModes()
 		{
 			// Every public operation repeats this check because the connection can drop after
 			// construction.
-			if ((this.parentSensor.ConnectionState != ConnectionState.Connected))
+			if (this.parentSensor.ConnectionState != ConnectionState.Connected)
 			{
 				throw new NotConnectedException();
 			}
@@ -190,14 +190,14 @@ namespace App.Calibration
 
 		public override bool IsTargetSupported(ITarget target)
 		{
-			if ((this.parentSensor.ConnectionState != ConnectionState.Connected))
+			if (this.parentSensor.ConnectionState != ConnectionState.Connected)
 			{
 				throw new NotConnectedException();
 			}
 			// Only targets that carry a driver proxy object can be checked; any other ITarget
 			// implementation is rejected.
 			IProxyObjectHolder<ITargetProxy> proxyObjectHolder = target as IProxyObjectHolder<ITargetProxy>;
-			if ((proxyObjectHolder == null))
+			if (proxyObjectHolder == null)
 			{
 				throw new ArgumentException("Unknown Target subclass", "target");
 			}
@@ -206,12 +206,12 @@ namespace App.Calibration
 
 		public override bool IsTargetSupported(ITarget target, TrackingMode speed)
 		{
-			if ((this.parentSensor.ConnectionState != ConnectionState.Connected))
+			if (this.parentSensor.ConnectionState != ConnectionState.Connected)
 			{
 				throw new NotConnectedException();
 			}
 			IProxyObjectHolder<ITargetProxy> proxyObjectHolder = target as IProxyObjectHolder<ITargetProxy>;
-			if ((proxyObjectHolder == null))
+			if (proxyObjectHolder == null)
 			{
 				throw new ArgumentException("Unknown Target subclass", "target");
 			}
@@ -220,7 +220,7 @@ namespace App.Calibration
 
 		public override void StartTracking()
 		{
-			if ((this.parentSensor.ConnectionState != ConnectionState.Connected))
+			if (this.parentSensor.ConnectionState != ConnectionState.Connected)
 			{
 				throw new NotConnectedException();
 			}
@@ -229,7 +229,7 @@ namespace App.Calibration
 
 		public override void StartTracking(TrackingMode speed)
 		{
-			if ((this.parentSensor.ConnectionState != ConnectionState.Connected))
+			if (this.parentSensor.ConnectionState != ConnectionState.Connected)
 			{
 				throw new NotConnectedException();
 			}
@@ -240,7 +240,7 @@ namespace App.Calibration
 
 		public override void StopTracking()
 		{
-			if ((this.parentSensor.ConnectionState != ConnectionState.Connected))
+			if (this.parentSensor.ConnectionState != ConnectionState.Connected)
 			{
 				throw new NotConnectedException();
 			}

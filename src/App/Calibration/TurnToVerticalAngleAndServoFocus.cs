@@ -21,7 +21,7 @@ namespace App.Calibration
         private ITurnToParameterProxy _ProxyObject;
 
         public TurnToVerticalAngleHolder(ITurnToParameterProxy proxy)
-            : base(0, Math.PI, Math.PI, 6.283185307179586)
+            : base(0, Math.PI, Math.PI, 2 * Math.PI)
         {
             ProxyObject = proxy;
         }
