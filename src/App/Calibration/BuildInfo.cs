@@ -1,7 +1,7 @@
 namespace App.Calibration
 {
     /// <summary>
-    /// Same values as the assembly attributes in ProxyVersion.cs; a change to one must be made in
+    /// Same values as the assembly attributes in VersionAttribute.cs; a change to one must be made in
     /// both.
     /// </summary>
     internal static class BuildInfo

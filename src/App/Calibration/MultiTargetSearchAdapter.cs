@@ -209,9 +209,7 @@ namespace App.Calibration {
                     return;
                 }
 
-                // The native progress value is cast to int, so any fractional part is truncated.
-                // For example, 42.9 becomes 42.
-                evt.Enqueue(new SearchProgressEventArgs((int)arg0.getSearchProgress()));
+                evt.Enqueue(new SearchProgressEventArgs(arg0.getSearchProgress()));
             }
         }
     }
