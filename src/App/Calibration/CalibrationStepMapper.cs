@@ -15,9 +15,9 @@ namespace App.Calibration
 		/// <summary>
 		/// Initializes a new instance of the <see cref="CalibrationStepMapper"/> class.
 		/// </summary>
-		/// <param name="wrapper">The proxy sensor for calibration steps.</param>
-		public CalibrationStepMapper(ProxySensor wrapper)
-		: base(wrapper)
+		/// <param name="proxySensor">The proxy sensor for calibration steps.</param>
+		public CalibrationStepMapper(ProxySensor proxySensor)
+		: base(proxySensor)
 		{
 		}
 

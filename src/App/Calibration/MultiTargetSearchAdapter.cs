@@ -21,9 +21,9 @@ namespace App.Calibration {
         private readonly ListenerBridgeContainer<Brimeto.Brasatec.Interfaces.TotalStation.Observations.SearchObservationsEventArgs, SearchObservationsListener> searchObservationsListeners;
         private readonly ListenerBridgeContainer<Brimeto.Brasatec.Interfaces.TotalStation.Search.SearchProgressEventArgs, SearchProgressListener> searchProgressListeners;
 
-        public MultiTargetSearchAdapter(TotalStationSensor parentSensor, IBrasatecInterfaceProxy targetProxy) {
+        public MultiTargetSearchAdapter(TotalStationSensor parentSensor, IBrasatecInterfaceProxy brasatecInterface) {
             this.sensor = parentSensor;
-            this.searchProxy = IBrasatecMultiTargetSearchProxy.getBrasatecMultiTargetSearch(targetProxy);
+            this.searchProxy = IBrasatecMultiTargetSearchProxy.getBrasatecMultiTargetSearch(brasatecInterface);
             // Each event gets its own container that holds the add and remove calls on the native
             // proxy, so managed subscriptions are bridged to native listeners.
             this.searchStateChangedListeners = new ListenerBridgeContainer<SearchStateChangedEventArgs, SearchStateChangedListener>(this.sensor, this.searchProxy.addSearchStateChangedListener, this.searchProxy.removeSearchStateChangedListener);
@@ -168,16 +168,16 @@ namespace App.Calibration {
             public override void searchStateChanged(SearchStateChangedEventProxy arg0) {
                 // The queue is read into a local once, so a concurrent reset between the check and
                 // the enqueue cannot cause a null dereference.
-                var evt = EventInvokeQueue;
+                var queue = EventInvokeQueue;
 
                 // Events that arrive when no queue is attached are dropped rather than buffered.
-                if (evt == null) {
+                if (queue == null) {
                     return;
                 }
 
                 // The event is enqueued rather than raised directly, so handlers run wherever the
                 // queue dispatches them, not on the native callback thread.
-                evt.Enqueue(new SearchStateChangedEventArgs(MappingTable<SearchStateMappingTable, Brimeto.Brasatec.Interfaces.TotalStation.Search.SearchState, SearchStateProxy>.Map.MapValueToKey(arg0.getSearchState())));
+                queue.Enqueue(new SearchStateChangedEventArgs(MappingTable<SearchStateMappingTable, Brimeto.Brasatec.Interfaces.TotalStation.Search.SearchState, SearchStateProxy>.Map.MapValueToKey(arg0.getSearchState())));
             }
         }
 
@@ -186,15 +186,15 @@ namespace App.Calibration {
             public EventHandler<SearchObservationsEventArgs> EventHandler { get; set; }
 
             public override void observationSearch(SearchObservationsEventProxy arg0) {
-                var evt = EventInvokeQueue;
+                var queue = EventInvokeQueue;
 
-                if (evt == null) {
+                if (queue == null) {
                     return;
                 }
 
                 // The native observation is converted into the managed container before it is
                 // queued.
-                evt.Enqueue(new SearchObservationsEventArgs(BrasatecMeasurementSensor.ToObservationContainer(arg0.getObservation())));
+                queue.Enqueue(new SearchObservationsEventArgs(BrasatecMeasurementSensor.ToObservationContainer(arg0.getObservation())));
             }
         }
 
@@ -203,13 +203,13 @@ namespace App.Calibration {
             public EventHandler<SearchProgressEventArgs> EventHandler { get; set; }
 
             public override void searchProgressChanged(SearchProgressEventProxy arg0) {
-                var evt = EventInvokeQueue;
+                var queue = EventInvokeQueue;
 
-                if (evt == null) {
+                if (queue == null) {
                     return;
                 }
 
-                evt.Enqueue(new SearchProgressEventArgs(arg0.getSearchProgress()));
+                queue.Enqueue(new SearchProgressEventArgs(arg0.getSearchProgress()));
             }
         }
     }

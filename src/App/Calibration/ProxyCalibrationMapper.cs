@@ -20,12 +20,12 @@ namespace App.Calibration
 		/// <summary>
 		/// Creates an instance of the ProxyCalibrationMapper class
 		/// </summary>
-		/// <param name="psn"></param>
+		/// <param name="proxySensor"></param>
 		/// <param name="wrappedObject"></param>
-		public ProxyCalibrationMapper(ProxySensor psn, IBrasatecInterfaceProxy wrappedObject): base(psn, wrappedObject)
+		public ProxyCalibrationMapper(ProxySensor proxySensor, IBrasatecInterfaceProxy wrappedObject): base(proxySensor, wrappedObject)
 		{
 			// Kept so every calibration adapter created in MapCalibration shares the same sensor.
-			_proxySensor = psn;
+			_proxySensor = proxySensor;
 		}
 
 		/// <summary>

@@ -14,8 +14,8 @@ namespace App.Calibration {
         /// The initial mode is read from the native parameter, so the managed value starts as
         /// whatever the device reported.
         /// </summary>
-        public SearchParameterTargetModeAdapter(ISearchParameterProxy targetProxy) : base(MappingTable<TargetModeMappingTable, Brimeto.Brasatec.Interfaces.TotalStation.Search.TargetMode, TargetModeProxy>.Map.MapValueToKey(ISearchParameterProxy.getSearchParameterTargetMode(targetProxy).getTargetMode())) {
-            ProxyObject = targetProxy;
+        public SearchParameterTargetModeAdapter(ISearchParameterProxy searchParameterProxy) : base(MappingTable<TargetModeMappingTable, Brimeto.Brasatec.Interfaces.TotalStation.Search.TargetMode, TargetModeProxy>.Map.MapValueToKey(ISearchParameterProxy.getSearchParameterTargetMode(searchParameterProxy).getTargetMode())) {
+            ProxyObject = searchParameterProxy;
         }
 
         public override Brimeto.Brasatec.Interfaces.TotalStation.Search.TargetMode TargetMode {

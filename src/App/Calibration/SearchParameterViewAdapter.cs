@@ -9,8 +9,8 @@ namespace App.Calibration {
         /// <summary>
         /// The initial view comes from the native parameter, not from a managed default.
         /// </summary>
-        public SearchParameterViewAdapter(ISearchParameterProxy targetProxy) : base(MappingTable<SearchViewMappingTable, SearchView, SearchViewProxy>.Map.MapValueToKey(ISearchParameterProxy.getSearchParameterView(targetProxy).getSearchView())) {
-            ProxyObject = targetProxy; 
+        public SearchParameterViewAdapter(ISearchParameterProxy searchParameterProxy) : base(MappingTable<SearchViewMappingTable, SearchView, SearchViewProxy>.Map.MapValueToKey(ISearchParameterProxy.getSearchParameterView(searchParameterProxy).getSearchView())) {
+            ProxyObject = searchParameterProxy; 
         }
 
 

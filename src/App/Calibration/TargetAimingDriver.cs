@@ -100,13 +100,13 @@ namespace App.Calibration
                 // implementation is rejected with an ArgumentException.
                 if (parameter is ITargetAimingParameterLostTargetFollowTime)
                 {
-                    var parmeter_managed = parameter as ITargetAimingParameterLostTargetFollowTime;
+                    var parameter_managed = parameter as ITargetAimingParameterLostTargetFollowTime;
                     // The proxy parameter is fetched from the sensor first and only its follow
                     // time is changed, so any other settings it holds are sent back as they were
                     // read.
                     targetAimingParameter_proxy = ITargetAimingParameterProxy.getTargetAimingParameterLostTargetFollowTime(
                         m_targetAimingProxy.getTargetAimingParameter(TargetAimingParameterTypeProxy.TAPT_LostTargetFollowTime));
-                    targetAimingParameter_proxy.setLostTargetFollowTime(parmeter_managed.LostTargetFollowTime);
+                    targetAimingParameter_proxy.setLostTargetFollowTime(parameter_managed.LostTargetFollowTime);
                     // use it to set parameter
                     m_targetAimingProxy.setTargetAimingParameter(targetAimingParameter_proxy);
                 }

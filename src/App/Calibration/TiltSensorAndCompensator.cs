@@ -13,10 +13,9 @@ using Brimeto.Brasatec.Interfaces.Tilt;
 
 namespace App.Calibration
 {
-    // Android
     internal class TiltSensor : BrasatecTiltBase
     {
-        #region Interface To ListenerBridgeAndroid
+        #region Listener Bridges
         /// <summary>
         /// Bridges native tilt callbacks into app events: each native callback becomes a
         /// TiltChangedEventArgs placed on the event queue rather than raised directly.
@@ -250,7 +249,6 @@ namespace App.Calibration
         #endregion Tilt state map
     }
 
-    // Android
     internal class TiltCompensator : BrasatecTiltCompensatorBase
     {
         private readonly TotalStationSensor mParent;

@@ -32,14 +32,14 @@ namespace App.Calibration
             }
         }
 
-        public TrackLightAdapter(TotalStationSensor sensor, IBrasatecInterfaceProxy trackLightProxy)
+        public TrackLightAdapter(TotalStationSensor sensor, IBrasatecInterfaceProxy brasatecInterface)
         {
             _sensor = sensor;
             // Checked before the proxy is wrapped so an adapter is never built for a disconnected
             // instrument.
             if (_sensor.ConnectionState != ConnectionState.Connected) throw new NotConnectedException();
 
-            _trackLightProxy = IBrasatecTrackLightProxy.getBrasatecTrackLight(trackLightProxy);
+            _trackLightProxy = IBrasatecTrackLightProxy.getBrasatecTrackLight(brasatecInterface);
         }
 
         public override IEnumerable<TrackLightState> ListSupportedTrackLightStates()
