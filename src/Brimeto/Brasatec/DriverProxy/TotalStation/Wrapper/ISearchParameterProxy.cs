@@ -4,16 +4,16 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
   using App.Calibration;
   
   /// <summary>
-  /// Wraps a native search-parameter object; cpx holds its pointer and swigCMemOwn says whether
+  /// Wraps a native search-parameter object; swigCPtr holds its pointer and swigCMemOwn says whether
   /// this wrapper must delete it.
   /// </summary>
   public class ISearchParameterProxy : global::System.IDisposable {
-    private HandleRef cpx;
+    private HandleRef swigCPtr;
     protected bool swigCMemOwn;
     
     internal ISearchParameterProxy(global::System.IntPtr cPtr, bool cMemoryOwn) {
       swigCMemOwn = cMemoryOwn;
-      cpx = new HandleRef(this, cPtr);
+      swigCPtr = new HandleRef(this, cPtr);
     }
     
     /// <summary>
@@ -21,7 +21,7 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
     /// managed NullReferenceException.
     /// </summary>
     internal static HandleRef GetHandle(ISearchParameterProxy obj) {
-      return (obj == null) ? new HandleRef(null, global::System.IntPtr.Zero) : obj.cpx;
+      return (obj == null) ? new HandleRef(null, global::System.IntPtr.Zero) : obj.swigCPtr;
     }
     
     /// <summary>
@@ -36,14 +36,14 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
       // The lock and the zero-handle check make repeated or concurrent Dispose calls free the
       // native object at most once.
       lock(this) {
-        if(cpx.Handle != global::System.IntPtr.Zero) {
+        if(swigCPtr.Handle != global::System.IntPtr.Zero) {
           // Only an owning wrapper deletes; clearing the flag first keeps a second pass from
           // deleting again.
           if (swigCMemOwn) {
             swigCMemOwn = false;
-            BrasatecNativeBindings.CSharp_delete_ISearchParameterProxy(cpx);
+            BrasatecNativeBindings.CSharp_delete_ISearchParameterProxy(swigCPtr);
           }
-          cpx = new HandleRef(null, global::System.IntPtr.Zero);
+          swigCPtr = new HandleRef(null, global::System.IntPtr.Zero);
         }
         global::System.GC.SuppressFinalize(this);
       }
@@ -60,17 +60,17 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
       
       // Equality is identity of the native pointer, so two wrappers around one native object
       // compare equal.
-      return this.cpx.Handle == ((ISearchParameterProxy)o).cpx.Handle;
+      return this.swigCPtr.Handle == ((ISearchParameterProxy)o).swigCPtr.Handle;
     }
 
     public override int GetHashCode() {
       // The pointer is truncated to 32 bits, so distinct objects can share a hash code while equal
       // ones never differ.
-      return (int)cpx.Handle.ToInt64();
+      return (int)swigCPtr.Handle.ToInt64();
     }
     
     public virtual SearchParameterTypeProxy getSearchParameterType() {
-      int ret = BrasatecNativeBindings.CSharp_ISearchParameterProxy_getSearchParameterType(cpx);
+      int ret = BrasatecNativeBindings.CSharp_ISearchParameterProxy_getSearchParameterType(swigCPtr);
       // Native errors are parked in a pending state; checking right after the call turns them into
       // a managed exception before the result is used.
       if (BrasatecNativeBindings.PendingExceptionState.HasPendingException) throw BrasatecNativeBindings.PendingExceptionState.TakePendingException();

@@ -4,22 +4,22 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
   using App.Calibration;
   
   /// <summary>
-  /// Keeps two pointers: cpy for this interface, and the upcast base pointer held by the base
+  /// Keeps two pointers: swigCPtr for this interface, and the upcast base pointer held by the base
   /// class. The two may differ in value.
   /// </summary>
   public class ISearchParameterRelativeAnglesProxy : ISearchParameterProxy {
-    private HandleRef cpy;
+    private HandleRef swigCPtr;
     
     /// <summary>
     /// The base class must receive the upcast pointer, because the base-class native calls expect a
     /// base-typed address.
     /// </summary>
     internal ISearchParameterRelativeAnglesProxy(global::System.IntPtr cPtr, bool cMemoryOwn) : base(BrasatecNativeBindings.CSharp_ISearchParameterRelativeAnglesProxy_SWIGUpcast(cPtr), cMemoryOwn) {
-      cpy = new HandleRef(this, cPtr);
+      swigCPtr = new HandleRef(this, cPtr);
     }
     
     internal static HandleRef GetHandle(ISearchParameterRelativeAnglesProxy obj) {
-      return (obj == null) ? new HandleRef(null, global::System.IntPtr.Zero) : obj.cpy;
+      return (obj == null) ? new HandleRef(null, global::System.IntPtr.Zero) : obj.swigCPtr;
     }
     
     ~ISearchParameterRelativeAnglesProxy() {
@@ -33,12 +33,12 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
     /// </summary>
     public override void Dispose() {
       lock(this) {
-        if(cpy.Handle != global::System.IntPtr.Zero) {
+        if(swigCPtr.Handle != global::System.IntPtr.Zero) {
           if (swigCMemOwn) {
             swigCMemOwn = false;
-            BrasatecNativeBindings.CSharp_delete_ISearchParameterRelativeAnglesProxy(cpy);
+            BrasatecNativeBindings.CSharp_delete_ISearchParameterRelativeAnglesProxy(swigCPtr);
           }
-          cpy = new HandleRef(null, global::System.IntPtr.Zero);
+          swigCPtr = new HandleRef(null, global::System.IntPtr.Zero);
         }
         global::System.GC.SuppressFinalize(this);
         base.Dispose();
@@ -56,12 +56,12 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
       {
       	// Compares derived pointers only, so a base-class wrapper never equals one of these even
       	// around the same object.
-      	return this.cpy.Handle == ((ISearchParameterRelativeAnglesProxy)o).cpy.Handle;
+      	return this.swigCPtr.Handle == ((ISearchParameterRelativeAnglesProxy)o).swigCPtr.Handle;
       }
     }
 
     public override int GetHashCode() {
-      return (int)cpy.Handle.ToInt64();
+      return (int)swigCPtr.Handle.ToInt64();
     }
     
     /// <summary>
@@ -69,7 +69,7 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
     /// the driver.
     /// </summary>
     public virtual double getHorizontalAngle() {
-      double ret = BrasatecNativeBindings.CSharp_ISearchParameterRelativeAnglesProxy_getHorizontalAngle(cpy);
+      double ret = BrasatecNativeBindings.CSharp_ISearchParameterRelativeAnglesProxy_getHorizontalAngle(swigCPtr);
       if (BrasatecNativeBindings.PendingExceptionState.HasPendingException) throw BrasatecNativeBindings.PendingExceptionState.TakePendingException();
       return ret;
     }
@@ -77,18 +77,18 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
     public virtual void setHorizontalAngle(double horizontalAngle) {
       // Any range check on the angle happens natively and shows up as the pending exception below,
       // not as a clamp here.
-      BrasatecNativeBindings.CSharp_ISearchParameterRelativeAnglesProxy_setHorizontalAngle(cpy, horizontalAngle);
+      BrasatecNativeBindings.CSharp_ISearchParameterRelativeAnglesProxy_setHorizontalAngle(swigCPtr, horizontalAngle);
       if (BrasatecNativeBindings.PendingExceptionState.HasPendingException) throw BrasatecNativeBindings.PendingExceptionState.TakePendingException();
     }
     
     public virtual double getVerticalAngle() {
-      double ret = BrasatecNativeBindings.CSharp_ISearchParameterRelativeAnglesProxy_getVerticalAngle(cpy);
+      double ret = BrasatecNativeBindings.CSharp_ISearchParameterRelativeAnglesProxy_getVerticalAngle(swigCPtr);
       if (BrasatecNativeBindings.PendingExceptionState.HasPendingException) throw BrasatecNativeBindings.PendingExceptionState.TakePendingException();
       return ret;
     }
     
     public virtual void setVerticalAngle(double verticalAngle) {
-      BrasatecNativeBindings.CSharp_ISearchParameterRelativeAnglesProxy_setVerticalAngle(cpy, verticalAngle);
+      BrasatecNativeBindings.CSharp_ISearchParameterRelativeAnglesProxy_setVerticalAngle(swigCPtr, verticalAngle);
       if (BrasatecNativeBindings.PendingExceptionState.HasPendingException) throw BrasatecNativeBindings.PendingExceptionState.TakePendingException();
     }
     
@@ -97,25 +97,25 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
     /// avoid that exception.
     /// </summary>
     public virtual double getVerticalAngleMinimum() {
-      double ret = BrasatecNativeBindings.CSharp_ISearchParameterRelativeAnglesProxy_getVerticalAngleMinimum(cpy);
+      double ret = BrasatecNativeBindings.CSharp_ISearchParameterRelativeAnglesProxy_getVerticalAngleMinimum(swigCPtr);
       if (BrasatecNativeBindings.PendingExceptionState.HasPendingException) throw BrasatecNativeBindings.PendingExceptionState.TakePendingException();
       return ret;
     }
     
     public virtual double getVerticalAngleMaximum() {
-      double ret = BrasatecNativeBindings.CSharp_ISearchParameterRelativeAnglesProxy_getVerticalAngleMaximum(cpy);
+      double ret = BrasatecNativeBindings.CSharp_ISearchParameterRelativeAnglesProxy_getVerticalAngleMaximum(swigCPtr);
       if (BrasatecNativeBindings.PendingExceptionState.HasPendingException) throw BrasatecNativeBindings.PendingExceptionState.TakePendingException();
       return ret;
     }
     
     public virtual double getHorizontalAngleMinimum() {
-      double ret = BrasatecNativeBindings.CSharp_ISearchParameterRelativeAnglesProxy_getHorizontalAngleMinimum(cpy);
+      double ret = BrasatecNativeBindings.CSharp_ISearchParameterRelativeAnglesProxy_getHorizontalAngleMinimum(swigCPtr);
       if (BrasatecNativeBindings.PendingExceptionState.HasPendingException) throw BrasatecNativeBindings.PendingExceptionState.TakePendingException();
       return ret;
     }
     
     public virtual double getHorizontalAngleMaximum() {
-      double ret = BrasatecNativeBindings.CSharp_ISearchParameterRelativeAnglesProxy_getHorizontalAngleMaximum(cpy);
+      double ret = BrasatecNativeBindings.CSharp_ISearchParameterRelativeAnglesProxy_getHorizontalAngleMaximum(swigCPtr);
       if (BrasatecNativeBindings.PendingExceptionState.HasPendingException) throw BrasatecNativeBindings.PendingExceptionState.TakePendingException();
       return ret;
     }

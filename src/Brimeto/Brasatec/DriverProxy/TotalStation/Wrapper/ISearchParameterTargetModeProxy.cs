@@ -4,17 +4,17 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
   using App.Calibration;
   
   /// <summary>
-  /// Target-mode variant; cpz is the derived pointer, and the upcast one is kept by the base class.
+  /// Target-mode variant; swigCPtr is the derived pointer, and the upcast one is kept by the base class.
   /// </summary>
   public class ISearchParameterTargetModeProxy : ISearchParameterProxy {
-    private HandleRef cpz;
+    private HandleRef swigCPtr;
     
     internal ISearchParameterTargetModeProxy(global::System.IntPtr cPtr, bool cMemoryOwn) : base(BrasatecNativeBindings.CSharp_ISearchParameterTargetModeProxy_SWIGUpcast(cPtr), cMemoryOwn) {
-      cpz = new HandleRef(this, cPtr);
+      swigCPtr = new HandleRef(this, cPtr);
     }
     
     internal static HandleRef GetHandle(ISearchParameterTargetModeProxy obj) {
-      return (obj == null) ? new HandleRef(null, global::System.IntPtr.Zero) : obj.cpz;
+      return (obj == null) ? new HandleRef(null, global::System.IntPtr.Zero) : obj.swigCPtr;
     }
     
     ~ISearchParameterTargetModeProxy() {
@@ -27,12 +27,12 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
     /// </summary>
     public override void Dispose() {
       lock(this) {
-        if(cpz.Handle != global::System.IntPtr.Zero) {
+        if(swigCPtr.Handle != global::System.IntPtr.Zero) {
           if (swigCMemOwn) {
             swigCMemOwn = false;
-            BrasatecNativeBindings.CSharp_delete_ISearchParameterTargetModeProxy(cpz);
+            BrasatecNativeBindings.CSharp_delete_ISearchParameterTargetModeProxy(swigCPtr);
           }
-          cpz = new HandleRef(null, global::System.IntPtr.Zero);
+          swigCPtr = new HandleRef(null, global::System.IntPtr.Zero);
         }
         global::System.GC.SuppressFinalize(this);
         base.Dispose();
@@ -48,12 +48,12 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
       }
       else
       {
-      	return this.cpz.Handle == ((ISearchParameterTargetModeProxy)o).cpz.Handle;
+      	return this.swigCPtr.Handle == ((ISearchParameterTargetModeProxy)o).swigCPtr.Handle;
       }
     }
 
     public override int GetHashCode() {
-      return (int)cpz.Handle.ToInt64();
+      return (int)swigCPtr.Handle.ToInt64();
     }
     
     /// <summary>
@@ -61,7 +61,7 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
     /// unchecked.
     /// </summary>
     public virtual TargetModeProxy getTargetMode() {
-      int ret = BrasatecNativeBindings.CSharp_ISearchParameterTargetModeProxy_getTargetMode(cpz);
+      int ret = BrasatecNativeBindings.CSharp_ISearchParameterTargetModeProxy_getTargetMode(swigCPtr);
       if (BrasatecNativeBindings.PendingExceptionState.HasPendingException) throw BrasatecNativeBindings.PendingExceptionState.TakePendingException();
       return (TargetModeProxy)ret;
     }
@@ -69,7 +69,7 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
     public virtual void setTargetMode(TargetModeProxy targetMode) {
       // The enum's underlying int is passed as is; the driver decides whether the value is
       // accepted.
-      BrasatecNativeBindings.CSharp_ISearchParameterTargetModeProxy_setTargetMode(cpz, (int)targetMode);
+      BrasatecNativeBindings.CSharp_ISearchParameterTargetModeProxy_setTargetMode(swigCPtr, (int)targetMode);
       if (BrasatecNativeBindings.PendingExceptionState.HasPendingException) throw BrasatecNativeBindings.PendingExceptionState.TakePendingException();
     }
     

@@ -4,17 +4,17 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
   using App.Calibration;
   
   /// <summary>
-  /// Search-view variant; cqa is the derived pointer, and the upcast one is kept by the base class.
+  /// Search-view variant; swigCPtr is the derived pointer, and the upcast one is kept by the base class.
   /// </summary>
   public class ISearchParameterViewProxy : ISearchParameterProxy {
-    private HandleRef cqa;
+    private HandleRef swigCPtr;
     
     internal ISearchParameterViewProxy(global::System.IntPtr cPtr, bool cMemoryOwn) : base(BrasatecNativeBindings.CSharp_ISearchParameterViewProxy_SWIGUpcast(cPtr), cMemoryOwn) {
-      cqa = new HandleRef(this, cPtr);
+      swigCPtr = new HandleRef(this, cPtr);
     }
     
     internal static HandleRef GetHandle(ISearchParameterViewProxy obj) {
-      return (obj == null) ? new HandleRef(null, global::System.IntPtr.Zero) : obj.cqa;
+      return (obj == null) ? new HandleRef(null, global::System.IntPtr.Zero) : obj.swigCPtr;
     }
     
     ~ISearchParameterViewProxy() {
@@ -22,17 +22,17 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
     }
     
     /// <summary>
-    /// Same order as the other variants: free the derived object if owned, clear cqa, then run the
+    /// Same order as the other variants: free the derived object if owned, clear swigCPtr, then run the
     /// base Dispose.
     /// </summary>
     public override void Dispose() {
       lock(this) {
-        if(cqa.Handle != global::System.IntPtr.Zero) {
+        if(swigCPtr.Handle != global::System.IntPtr.Zero) {
           if (swigCMemOwn) {
             swigCMemOwn = false;
-            BrasatecNativeBindings.CSharp_delete_ISearchParameterViewProxy(cqa);
+            BrasatecNativeBindings.CSharp_delete_ISearchParameterViewProxy(swigCPtr);
           }
-          cqa = new HandleRef(null, global::System.IntPtr.Zero);
+          swigCPtr = new HandleRef(null, global::System.IntPtr.Zero);
         }
         global::System.GC.SuppressFinalize(this);
         base.Dispose();
@@ -48,24 +48,24 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
       }
       else
       {
-      	return this.cqa.Handle == ((ISearchParameterViewProxy)o).cqa.Handle;
+      	return this.swigCPtr.Handle == ((ISearchParameterViewProxy)o).swigCPtr.Handle;
       }
     }
 
     public override int GetHashCode() {
-      return (int)cqa.Handle.ToInt64();
+      return (int)swigCPtr.Handle.ToInt64();
     }
     
     public virtual SearchViewProxy getSearchView() {
       // An unknown native value becomes an unnamed SearchViewProxy value instead of an error.
-      int ret = BrasatecNativeBindings.CSharp_ISearchParameterViewProxy_getSearchView(cqa);
+      int ret = BrasatecNativeBindings.CSharp_ISearchParameterViewProxy_getSearchView(swigCPtr);
       if (BrasatecNativeBindings.PendingExceptionState.HasPendingException) throw BrasatecNativeBindings.PendingExceptionState.TakePendingException();
       return (SearchViewProxy)ret;
     }
     
     public virtual void setSearchView(SearchViewProxy searchView) {
       // Rejection by the driver surfaces only as the pending exception thrown on the next line.
-      BrasatecNativeBindings.CSharp_ISearchParameterViewProxy_setSearchView(cqa, (int)searchView);
+      BrasatecNativeBindings.CSharp_ISearchParameterViewProxy_setSearchView(swigCPtr, (int)searchView);
       if (BrasatecNativeBindings.PendingExceptionState.HasPendingException) throw BrasatecNativeBindings.PendingExceptionState.TakePendingException();
     }
     
