@@ -95,8 +95,7 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
       // A Weak handle, so the table alone does not keep this wrapper alive; freed on disconnect.
       swigGCHandle = GCHandle.Alloc(this, GCHandleType.Weak);
       if (SwigDerivedClassHasMethod("onIdleAnglesChanged", SwigMethodTypesonIdleAnglesChanged)) {
-        Dictionary<IntPtr, GCHandle> dictionary = swigDirectors;
-        lock(dictionary) {
+        lock(swigDirectors) {
           // Throws if the same native pointer is already registered.
           swigDirectors.Add(swigCPtr.Handle, swigGCHandle);
         };
@@ -105,8 +104,7 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
     }
 
     private void SwigDirectorDisconnect() {
-      Dictionary<IntPtr, GCHandle> dictionary = swigDirectors;
-      lock(dictionary) {
+      lock(swigDirectors) {
         swigDirectors.Remove(swigCPtr.Handle);
         if (swigGCHandle.IsAllocated) swigGCHandle.Free();
       };
@@ -142,10 +140,9 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
       return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IIdleAnglesChangedListenerProxy));
     }
     private static void SwigDirectorOnIdleAnglesChanged_SWIG_0(IntPtr objectRef, IntPtr idleAnglesChangedEvent) {
-      Dictionary<IntPtr, GCHandle> dictionary = swigDirectors;
       IIdleAnglesChangedListenerProxy obj = null;
       GCHandle handle;
-      lock(dictionary) {
+      lock(swigDirectors) {
         // A pointer that was never registered, was disconnected or whose wrapper was collected is
         // skipped.
         if (swigDirectors.TryGetValue(objectRef, out handle)) obj = (IIdleAnglesChangedListenerProxy)handle.Target;

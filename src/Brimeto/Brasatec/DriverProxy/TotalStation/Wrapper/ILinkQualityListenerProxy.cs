@@ -90,14 +90,13 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper
     private System.Runtime.InteropServices.GCHandle swigGCHandle;
 
     private void SwigDirectorConnect() {
-      System.Collections.Generic.Dictionary<IntPtr, System.Runtime.InteropServices.GCHandle> delegates = swigDelegates;
       // A weak GCHandle, so the table alone does not keep this object alive; it is freed on disconnect.
       swigGCHandle = System.Runtime.InteropServices.GCHandle.Alloc(this, System.Runtime.InteropServices.GCHandleType.Weak);
       // Only a subclass whose linkQuality override is found by reflection is registered. A plain
       // instance never enters the table.
       if (swigDerivedReferenceTypeExists("linkQuality", swigMethodTypes0))
       {
-        lock(delegates)
+        lock(swigDelegates)
         {
           swigDelegates.Add(swigCPtr.Handle, swigGCHandle);
         }
@@ -105,8 +104,7 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper
       BrasatecNativeBindings.CSharp_ILinkQualityListenerProxy_director_connect(swigCPtr,  swigDelegate0);
     }
     private void SwigDirectorDisconnect() {
-      System.Collections.Generic.Dictionary<IntPtr, System.Runtime.InteropServices.GCHandle> delegates = swigDelegates;
-      lock(delegates)
+      lock(swigDelegates)
       {
         swigDelegates.Remove(swigCPtr.Handle);
         if (swigGCHandle.IsAllocated) swigGCHandle.Free();
@@ -147,12 +145,11 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper
     private static void SwigDirectorlinkQuality(IntPtr cPtr, IntPtr linkQualityChangedEvent) {
       System.Runtime.InteropServices.GCHandle gch;
       ILinkQualityListenerProxy listener = null;
-      System.Collections.Generic.Dictionary<IntPtr, System.Runtime.InteropServices.GCHandle> delegates = swigDelegates;
-      lock(delegates)
+      lock(swigDelegates)
       {
         // An instance that was never registered, was disconnected or was collected is skipped. The
         // override runs after the lock is released, so it may dispose listeners without blocking.
-        if (delegates.TryGetValue(cPtr, out gch)) listener = (ILinkQualityListenerProxy)gch.Target;
+        if (swigDelegates.TryGetValue(cPtr, out gch)) listener = (ILinkQualityListenerProxy)gch.Target;
       }
       if (listener != null) listener.linkQuality(new LinkQualityEventProxy(linkQualityChangedEvent, false));
     }

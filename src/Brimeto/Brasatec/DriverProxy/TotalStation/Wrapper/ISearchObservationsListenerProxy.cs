@@ -84,8 +84,7 @@ public partial class ISearchObservationsListenerProxy : IDisposable {
   }
 
   private void SwigDirectorConnect() {
-    GCHandle h = GCHandle.Alloc(this, GCHandleType.Weak);
-    swigSelfHandle = h;
+    swigSelfHandle = GCHandle.Alloc(this, GCHandleType.Weak);
     // Only instances whose subclass overrides observationSearch are registered, so native
     // callbacks reach only those.
     if (SwigDerivedClassHasMethod("observationSearch", swigMethodTypes0)) {

@@ -58,8 +58,7 @@ public class ITiltStateChangedListenerProxy : IDisposable {
   public delegate void SwigDelegateITiltStateChangedListenerProxy_0(IntPtr jarg1, IntPtr jarg2);
   private void SwigDirectorInitialize() {
     // A weak handle lets the wrapper be collected while the native side holds only its pointer.
-    GCHandle globalGCHandle = GCHandle.Alloc(this, GCHandleType.Weak);
-    this.gch = globalGCHandle;
+    this.gch = GCHandle.Alloc(this, GCHandleType.Weak);
     // Only a subclass overriding tiltStateChanged is registered for callbacks, so a plain instance
     // has no entry in SwigDirectorMethods.
     if (SwigDerivedClassHasMethod("tiltStateChanged", swigMethodTypes0)) {
@@ -100,8 +99,7 @@ public class ITiltStateChangedListenerProxy : IDisposable {
     }
     // Matching by name and parameter types alone would also find the base method, so the method
     // found must be declared on a subclass.
-    bool hasDerivedMethod = methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ITiltStateChangedListenerProxy));
-    return hasDerivedMethod;
+    return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ITiltStateChangedListenerProxy));
   }
 
   /// <summary>

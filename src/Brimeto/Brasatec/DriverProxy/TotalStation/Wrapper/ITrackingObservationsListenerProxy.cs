@@ -95,8 +95,7 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
         }
         
         private void SwigDirectorConnect() {
-            GCHandle handle = GCHandle.Alloc(this, GCHandleType.Weak);
-            this.swigGCHandle = handle;
+            this.swigGCHandle = GCHandle.Alloc(this, GCHandleType.Weak);
 
             // Only instances whose type declares a matching observationTracked are registered; any
             // other instance is never added to the map.

@@ -94,8 +94,7 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
         }
         
         private void SwigDirectorConnect() {
-            GCHandle handle = GCHandle.Alloc(this, GCHandleType.Weak);
-            this.swigGCHandle = handle;
+            this.swigGCHandle = GCHandle.Alloc(this, GCHandleType.Weak);
 
             // Registers only when the runtime type declares trackingStateChanged with the exact
             // event parameter type.

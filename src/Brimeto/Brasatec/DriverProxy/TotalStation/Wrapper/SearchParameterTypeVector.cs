@@ -169,8 +169,7 @@ currentIndex = -1;
 	  int value = BrasatecNativeBindings.CSharp_SearchParameterTypeVector_getitem(swigCPtr, index);
 		  if (BrasatecNativeBindings.PendingExceptionState.HasPendingException) throw BrasatecNativeBindings.PendingExceptionState.TakePendingException();
 	  // The native value is cast directly to the enum, with no check that it is a defined member.
-	  SearchParameterTypeProxy ret = (SearchParameterTypeProxy)value;
-	    return ret;
+	  return (SearchParameterTypeProxy)value;
 	}
 
 	}

@@ -52,8 +52,7 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
       global::System.IntPtr oCPtr = ((TSObservationContainerProxy)obj).swigCPtr.Handle;
       // Two proxies are equal when they wrap the same native pointer, even if they are separate
       // managed objects.
-      bool retval = ((long)oCPtr == (long)swigCPtr.Handle);
-      return retval;
+      return ((long)oCPtr == (long)swigCPtr.Handle);
     }
 
     public override int GetHashCode() {

@@ -45,8 +45,7 @@ public class TurningStateChangedEventProxy : IDisposable {
     public override bool Equals(object obj) {
       if (!(obj is TurningStateChangedEventProxy)) return false;
       IntPtr oCPtr = ((TurningStateChangedEventProxy)obj).swigCPtr.Handle;
-      bool retval = ((long)oCPtr == (long)swigCPtr.Handle);
-      return retval;
+      return ((long)oCPtr == (long)swigCPtr.Handle);
     }
 
     public override int GetHashCode() {
