@@ -59,18 +59,18 @@ public class ICalibrationStepChangedListenerProxy : IDisposable {
     // A weak handle lets the wrapper be collected while the native side holds only its pointer.
     this.gch = GCHandle.Alloc(this, GCHandleType.Weak);
     // Only a subclass overriding calibrationStepChanged is registered for callbacks, so a plain instance
-    // has no entry in SwigDirectorMethods.
+    // has no entry in listenerHandles.
     if (SwigDerivedClassHasMethod("calibrationStepChanged", swigMethodTypes0)) {
-      lock(SwigDirectorMethods) {
-        SwigDirectorMethods.Add(swigCPtr.Handle, gch);
+      lock(listenerHandles) {
+        listenerHandles.Add(swigCPtr.Handle, gch);
       }
     }
     BrimetoBrasatecCommonPINVOKE.CSharp_ICalibrationStepChangedListenerProxy_director_connect(swigCPtr, swigDelegate0);
   }
 
   private void SwigDirectorDisconnect() {
-    lock(SwigDirectorMethods) {
-      SwigDirectorMethods.Remove(swigCPtr.Handle);
+    lock(listenerHandles) {
+      listenerHandles.Remove(swigCPtr.Handle);
       if (gch.IsAllocated) gch.Free();
     }
   }
@@ -108,7 +108,7 @@ public class ICalibrationStepChangedListenerProxy : IDisposable {
 
   private static Type[] swigMethodTypes0 = new Type[] { typeof(ICalibrationStepProxy) };
 
-  private static Dictionary<IntPtr, GCHandle> SwigDirectorMethods = new Dictionary<IntPtr, GCHandle>();
+  private static Dictionary<IntPtr, GCHandle> listenerHandles = new Dictionary<IntPtr, GCHandle>();
 
   public virtual void calibrationStepChanged(ICalibrationStepProxy step) {
     BrimetoBrasatecCommonPINVOKE.CSharp_ICalibrationStepChangedListenerProxy_calibrationStepChanged(swigCPtr, ICalibrationStepProxy.getCPtr(step));
@@ -126,10 +126,10 @@ public class ICalibrationStepChangedListenerProxy : IDisposable {
   private static void SwigDirectorCalibrationStepChanged(IntPtr cPtr, IntPtr step) {
     ICalibrationStepChangedListenerProxy listener = null;
     GCHandle gch;
-    lock(SwigDirectorMethods) {
+    lock(listenerHandles) {
       // Skips a handle that was never registered, was already removed by Dispose or whose wrapper
       // was collected. The event wrapper does not own its native object.
-      if (SwigDirectorMethods.TryGetValue(cPtr, out gch)) listener = (ICalibrationStepChangedListenerProxy)gch.Target;
+      if (listenerHandles.TryGetValue(cPtr, out gch)) listener = (ICalibrationStepChangedListenerProxy)gch.Target;
     }
     if (listener != null) listener.calibrationStepChanged(new ICalibrationStepProxy(step, false));
   }

@@ -16,7 +16,7 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
     /// Kept in a static field so the delegate passed to native code is never collected while native
     /// code can still call it.
     /// </summary>
-    private static IdleAnglesChangedCallback SwigDirectorOnIdleAnglesChanged = new IdleAnglesChangedCallback(SwigDirectorOnIdleAnglesChanged_SWIG_0);
+    private static IdleAnglesChangedCallback swigDelegate0 = new IdleAnglesChangedCallback(SwigDirectorOnIdleAnglesChanged);
     private static Type[] SwigMethodTypesonIdleAnglesChanged = new Type[] { typeof(IdleAnglesChangedEventProxy) };
     private GCHandle swigGCHandle;
     protected bool swigCMemOwn;
@@ -100,7 +100,7 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
           swigDirectors.Add(swigCPtr.Handle, swigGCHandle);
         };
       }
-      BrasatecNativeBindings.CSharp_IIdleAnglesChangedListenerProxy_director_connect(swigCPtr, SwigDirectorOnIdleAnglesChanged);
+      BrasatecNativeBindings.CSharp_IIdleAnglesChangedListenerProxy_director_connect(swigCPtr, swigDelegate0);
     }
 
     private void SwigDirectorDisconnect() {
@@ -139,7 +139,7 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
       }
       return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IIdleAnglesChangedListenerProxy));
     }
-    private static void SwigDirectorOnIdleAnglesChanged_SWIG_0(IntPtr objectRef, IntPtr idleAnglesChangedEvent) {
+    private static void SwigDirectorOnIdleAnglesChanged(IntPtr objectRef, IntPtr idleAnglesChangedEvent) {
       IIdleAnglesChangedListenerProxy obj = null;
       GCHandle handle;
       lock(swigDirectors) {

@@ -86,7 +86,7 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper
     /// </summary>
     private static SwigDelegateILinkQualityListenerProxy_0 swigDelegate0 = new SwigDelegateILinkQualityListenerProxy_0(SwigDirectorlinkQuality);
     private static Type[] swigMethodTypes0 = new Type[] { typeof(LinkQualityEventProxy) };
-    private static System.Collections.Generic.Dictionary<IntPtr, System.Runtime.InteropServices.GCHandle> swigDelegates = new System.Collections.Generic.Dictionary<IntPtr, System.Runtime.InteropServices.GCHandle>();
+    private static System.Collections.Generic.Dictionary<IntPtr, System.Runtime.InteropServices.GCHandle> listenerHandles = new System.Collections.Generic.Dictionary<IntPtr, System.Runtime.InteropServices.GCHandle>();
     private System.Runtime.InteropServices.GCHandle swigGCHandle;
 
     private void SwigDirectorConnect() {
@@ -94,24 +94,24 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper
       swigGCHandle = System.Runtime.InteropServices.GCHandle.Alloc(this, System.Runtime.InteropServices.GCHandleType.Weak);
       // Only a subclass whose linkQuality override is found by reflection is registered. A plain
       // instance never enters the table.
-      if (swigDerivedReferenceTypeExists("linkQuality", swigMethodTypes0))
+      if (SwigDerivedClassHasMethod("linkQuality", swigMethodTypes0))
       {
-        lock(swigDelegates)
+        lock(listenerHandles)
         {
-          swigDelegates.Add(swigCPtr.Handle, swigGCHandle);
+          listenerHandles.Add(swigCPtr.Handle, swigGCHandle);
         }
       }
       BrasatecNativeBindings.CSharp_ILinkQualityListenerProxy_director_connect(swigCPtr,  swigDelegate0);
     }
     private void SwigDirectorDisconnect() {
-      lock(swigDelegates)
+      lock(listenerHandles)
       {
-        swigDelegates.Remove(swigCPtr.Handle);
+        listenerHandles.Remove(swigCPtr.Handle);
         if (swigGCHandle.IsAllocated) swigGCHandle.Free();
       }
     }
 
-    private bool swigDerivedReferenceTypeExists(string methodName, Type[] methodTypes) {
+    private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
       System.Reflection.MethodInfo methodInfo = null;
       System.Reflection.MethodInfo[] methods =
         this.GetType().GetMethods(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
@@ -145,11 +145,11 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper
     private static void SwigDirectorlinkQuality(IntPtr cPtr, IntPtr linkQualityChangedEvent) {
       System.Runtime.InteropServices.GCHandle gch;
       ILinkQualityListenerProxy listener = null;
-      lock(swigDelegates)
+      lock(listenerHandles)
       {
         // An instance that was never registered, was disconnected or was collected is skipped. The
         // override runs after the lock is released, so it may dispose listeners without blocking.
-        if (swigDelegates.TryGetValue(cPtr, out gch)) listener = (ILinkQualityListenerProxy)gch.Target;
+        if (listenerHandles.TryGetValue(cPtr, out gch)) listener = (ILinkQualityListenerProxy)gch.Target;
       }
       if (listener != null) listener.linkQuality(new LinkQualityEventProxy(linkQualityChangedEvent, false));
     }

@@ -60,18 +60,18 @@ public class ITiltStateChangedListenerProxy : IDisposable {
     // A weak handle lets the wrapper be collected while the native side holds only its pointer.
     this.gch = GCHandle.Alloc(this, GCHandleType.Weak);
     // Only a subclass overriding tiltStateChanged is registered for callbacks, so a plain instance
-    // has no entry in SwigDirectorMethods.
+    // has no entry in listenerHandles.
     if (SwigDerivedClassHasMethod("tiltStateChanged", swigMethodTypes0)) {
-      lock(SwigDirectorMethods) {
-        SwigDirectorMethods.Add(swigCPtr.Handle, gch);
+      lock(listenerHandles) {
+        listenerHandles.Add(swigCPtr.Handle, gch);
       }
     }
     BrasatecNativeBindings.ITiltStateChangedListenerProxy_director_connect(swigCPtr, swigDelegate0);
   }
 
   private void SwigDirectorDisconnect() {
-    lock(SwigDirectorMethods) {
-      SwigDirectorMethods.Remove(swigCPtr.Handle);
+    lock(listenerHandles) {
+      listenerHandles.Remove(swigCPtr.Handle);
       if (gch.IsAllocated) gch.Free();
     }
   }
@@ -109,7 +109,7 @@ public class ITiltStateChangedListenerProxy : IDisposable {
 
   private static Type[] swigMethodTypes0 = new Type[] { typeof(TiltStateChangedEventProxy) };
 
-  private static Dictionary<IntPtr, GCHandle> SwigDirectorMethods = new Dictionary<IntPtr, GCHandle>();
+  private static Dictionary<IntPtr, GCHandle> listenerHandles = new Dictionary<IntPtr, GCHandle>();
 
   public virtual void tiltStateChanged(TiltStateChangedEventProxy tiltStateChangedEvent) {
     BrasatecNativeBindings.ITiltStateChangedListenerProxy_tiltStateChanged(swigCPtr, TiltStateChangedEventProxy.GetCPtr(tiltStateChangedEvent));
@@ -127,10 +127,10 @@ public class ITiltStateChangedListenerProxy : IDisposable {
   private static void SwigDirectorTiltStateChanged(IntPtr cPtr, IntPtr tiltStateChangedEvent) {
     ITiltStateChangedListenerProxy listener = null;
     GCHandle gch;
-    lock(SwigDirectorMethods) {
+    lock(listenerHandles) {
       // Skips a handle that was never registered, was already removed by Dispose or whose wrapper
       // was collected. The event wrapper does not own its native object.
-      if (SwigDirectorMethods.TryGetValue(cPtr, out gch)) listener = (ITiltStateChangedListenerProxy)gch.Target;
+      if (listenerHandles.TryGetValue(cPtr, out gch)) listener = (ITiltStateChangedListenerProxy)gch.Target;
     }
     if (listener != null) listener.tiltStateChanged(new TiltStateChangedEventProxy(tiltStateChangedEvent, false));
   }

@@ -12,7 +12,7 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
   public class ITurningStateChangedListenerProxy : IDisposable {
     private HandleRef swigCPtr;
     protected bool swigCMemOwn;
-    private GCHandle swigDelegateITurningStateChangedListenerProxy_0;
+    private GCHandle swigGCHandle;
 
     internal ITurningStateChangedListenerProxy(IntPtr cPtr, bool cMemoryOwn) {
       swigCMemOwn = cMemoryOwn;
@@ -82,21 +82,21 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
     private void SwigDirectorConnect() {
       // A weak handle lets the wrapper be collected even while native code still holds the
       // callback.
-      swigDelegateITurningStateChangedListenerProxy_0 = GCHandle.Alloc(this, GCHandleType.Weak);
+      swigGCHandle = GCHandle.Alloc(this, GCHandleType.Weak);
       // A wrapper is registered for dispatch only when a subclass declares an
       // onTurningStateChanged taking one TurningStateChangedEventProxy.
       if (SwigDerivedClassHasMethod("onTurningStateChanged", swigMethodTypesITurningStateChangedListenerProxy_0)) {
-        lock(swigDelegateCallbackMap) {
-          swigDelegateCallbackMap.Add(swigCPtr.Handle, swigDelegateITurningStateChangedListenerProxy_0);
+        lock(listenerHandles) {
+          listenerHandles.Add(swigCPtr.Handle, swigGCHandle);
         }
       }
       BrasatecNativeBindings.CSharp_ITurningStateChangedListenerProxy_director_connect(swigCPtr, swigDelegateITurningStateChangedListenerProxy_0Cb);
     }
 
     private void SwigDirectorDisconnect() {
-      lock(swigDelegateCallbackMap) {
-        swigDelegateCallbackMap.Remove(swigCPtr.Handle);
-        if (swigDelegateITurningStateChangedListenerProxy_0.IsAllocated) swigDelegateITurningStateChangedListenerProxy_0.Free();
+      lock(listenerHandles) {
+        listenerHandles.Remove(swigCPtr.Handle);
+        if (swigGCHandle.IsAllocated) swigGCHandle.Free();
       }
     }
 
@@ -122,13 +122,13 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
     /// </summary>
     private static SwigDelegateITurningStateChangedListenerProxy_0 swigDelegateITurningStateChangedListenerProxy_0Cb = new SwigDelegateITurningStateChangedListenerProxy_0(SwigDirectorITurningStateChangedListenerProxy_onTurningStateChanged);
     private static System.Type[] swigMethodTypesITurningStateChangedListenerProxy_0 = new System.Type[]{typeof(TurningStateChangedEventProxy)};
-    private static Dictionary<IntPtr, GCHandle> swigDelegateCallbackMap = new Dictionary<IntPtr, GCHandle>();
+    private static Dictionary<IntPtr, GCHandle> listenerHandles = new Dictionary<IntPtr, GCHandle>();
     private static void SwigDirectorITurningStateChangedListenerProxy_onTurningStateChanged(IntPtr objarg, IntPtr turningStateChangedEvent) {
-      GCHandle swigGCHandleTurningStateChangedListenerProxy_0;
+      GCHandle handle;
       ITurningStateChangedListenerProxy listener = null;
-      lock(swigDelegateCallbackMap) {
+      lock(listenerHandles) {
         // A pointer with no registered wrapper, or a collected wrapper, is skipped.
-        if (swigDelegateCallbackMap.TryGetValue(objarg, out swigGCHandleTurningStateChangedListenerProxy_0)) listener = (ITurningStateChangedListenerProxy)swigGCHandleTurningStateChangedListenerProxy_0.Target;
+        if (listenerHandles.TryGetValue(objarg, out handle)) listener = (ITurningStateChangedListenerProxy)handle.Target;
       }
       if (listener != null) listener.onTurningStateChanged(new TurningStateChangedEventProxy(turningStateChangedEvent, false));
     }
