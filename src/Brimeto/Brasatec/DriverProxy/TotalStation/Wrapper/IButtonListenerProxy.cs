@@ -47,8 +47,8 @@ public class IButtonListenerProxy : IDisposable {
   }
 
   public override bool Equals(System.Object obj) {
-    IButtonListenerProxy otherInfo = obj as IButtonListenerProxy;
-    if (otherInfo == null)
+    IButtonListenerProxy other = obj as IButtonListenerProxy;
+    if (other == null)
       return false;
     return ((IButtonListenerProxy)obj).swigCPtr.Handle == swigCPtr.Handle;
   }
@@ -111,7 +111,7 @@ public class IButtonListenerProxy : IDisposable {
     if (swigGCHandle.IsAllocated) swigGCHandle.Free();
   }
 
-  private bool HasMethod(string s, System.Type[] types) {
+  private bool HasMethod(string methodName, System.Type[] types) {
     int i;
     System.Reflection.MethodInfo method;
     bool arraysEqual;
@@ -122,7 +122,7 @@ public class IButtonListenerProxy : IDisposable {
     System.Reflection.MethodInfo mi = null;
     for (i = 0; i < methods.Length; i++) {
       method = methods[i];
-      if (method.Name == s) {
+      if (method.Name == methodName) {
         System.Reflection.ParameterInfo[] parameters = method.GetParameters();
         if (parameters != null && parameters.Length == types.Length) {
           arraysEqual = true;

@@ -62,19 +62,19 @@ public class IMeasurementParameterProxy : IDisposable {
   public static IMeasurementParameterDistancePrecisionProxy getMeasurementParameterDistancePrecision(IMeasurementParameterProxy iObj) {
     // The native side does the downcast. A zero pointer means iObj is not a distance-precision
     // parameter, and null is returned.
-    IntPtr tmp = BrasatecNativeBindings.CSharp_IMeasurementParameterProxy_getMeasurementParameterDistancePrecision(IMeasurementParameterProxy.GetHandleRef(iObj));
+    IntPtr cPtr = BrasatecNativeBindings.CSharp_IMeasurementParameterProxy_getMeasurementParameterDistancePrecision(IMeasurementParameterProxy.GetHandleRef(iObj));
     // The wrapper is created with ownership false, so disposing it leaves the native object alive.
     // That object stays owned by whatever owns iObj.
-    IMeasurementParameterDistancePrecisionProxy ret = (tmp == IntPtr.Zero) ? null : new IMeasurementParameterDistancePrecisionProxy(tmp, false);
+    IMeasurementParameterDistancePrecisionProxy ret = (cPtr == IntPtr.Zero) ? null : new IMeasurementParameterDistancePrecisionProxy(cPtr, false);
     if (BrasatecNativeBindings.PendingExceptionState.HasPendingException) throw BrasatecNativeBindings.PendingExceptionState.TakePendingException();
     return ret;
   }
 
   public static IMeasurementParameterModeProxy getMeasurementParameterMode(IMeasurementParameterProxy iObj) {
-    IntPtr tmp = BrasatecNativeBindings.CSharp_IMeasurementParameterProxy_getMeasurementParameterMode(IMeasurementParameterProxy.GetHandleRef(iObj));
+    IntPtr cPtr = BrasatecNativeBindings.CSharp_IMeasurementParameterProxy_getMeasurementParameterMode(IMeasurementParameterProxy.GetHandleRef(iObj));
     // As above: null when iObj is not a mode parameter, and the returned wrapper never frees the
     // object.
-    IMeasurementParameterModeProxy ret = (tmp == IntPtr.Zero) ? null : new IMeasurementParameterModeProxy(tmp, false);
+    IMeasurementParameterModeProxy ret = (cPtr == IntPtr.Zero) ? null : new IMeasurementParameterModeProxy(cPtr, false);
     if (BrasatecNativeBindings.PendingExceptionState.HasPendingException) throw BrasatecNativeBindings.PendingExceptionState.TakePendingException();
     return ret;
   }

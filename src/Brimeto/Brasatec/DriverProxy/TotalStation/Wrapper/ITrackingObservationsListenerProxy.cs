@@ -153,10 +153,10 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
         /// skipped. The handler runs after the map lock is released.
         /// </summary>
         private static void SwigDirectorObservationTracked(IntPtr cPtr, IntPtr eventPtr) {
-            GCHandle target;
+            GCHandle handle;
             ITrackingObservationsListenerProxy listener = null;
             lock (swigHandles) {
-                if (swigHandles.TryGetValue(cPtr, out target)) listener = (ITrackingObservationsListenerProxy)target.Target;
+                if (swigHandles.TryGetValue(cPtr, out handle)) listener = (ITrackingObservationsListenerProxy)handle.Target;
             }
             if (listener != null) listener.observationTracked(new TrackingObservationsEventProxy(eventPtr, false));
         }

@@ -152,10 +152,10 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
         /// managed handler executes after the map lock is released.
         /// </summary>
         private static void SwigDirectorTrackingStateChanged(IntPtr cPtr, IntPtr eventPtr) {
-            GCHandle target;
+            GCHandle handle;
             ITrackingStateChangedListenerProxy listener = null;
             lock (swigHandles) {
-                if (swigHandles.TryGetValue(cPtr, out target)) listener = (ITrackingStateChangedListenerProxy)target.Target;
+                if (swigHandles.TryGetValue(cPtr, out handle)) listener = (ITrackingStateChangedListenerProxy)handle.Target;
             }
             if (listener != null) listener.trackingStateChanged(new TrackingStateChangedEventProxy(eventPtr, false));
         }
