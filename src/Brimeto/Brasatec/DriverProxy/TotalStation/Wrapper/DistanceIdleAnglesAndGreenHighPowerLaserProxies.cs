@@ -48,11 +48,11 @@ public class IDistanceObservationProxy : ITSObservationProxy {
     bool result = false;
     if (obj == null) return result;
     IDistanceObservationProxy other = obj as IDistanceObservationProxy ;
-    if ((((object)(other)) == null)) return result;
+    if (other == null) return result;
     // Equality is identity of the native object: two wrappers over the same pointer are equal even
     // if one owns it and the other does not. After Dispose the handle is zero, so all disposed
     // wrappers compare equal.
-    return this.swigCPtr.Handle == ((IDistanceObservationProxy )obj).swigCPtr.Handle;
+    return this.swigCPtr.Handle == other.swigCPtr.Handle;
   }
   public override int GetHashCode() {
     // The pointer is truncated to 32 bits for the hash; equal pointers still give equal hashes,
@@ -98,8 +98,8 @@ public class IDistancePrecisionObservationProxy : ITSObservationProxy {
     bool result = false;
     if (obj == null) return result;
     IDistancePrecisionObservationProxy other = obj as IDistancePrecisionObservationProxy ;
-    if ((((object)(other)) == null)) return result;
-    return this.swigCPtr.Handle == ((IDistancePrecisionObservationProxy )obj).swigCPtr.Handle;
+    if (other == null) return result;
+    return this.swigCPtr.Handle == other.swigCPtr.Handle;
   }
   public override int GetHashCode() {
     return (int)this.swigCPtr.Handle.ToInt64();
@@ -149,8 +149,8 @@ public class IdleAnglesChangedEventProxy : IDisposable {
     bool result = false;
     if (obj == null) return result;
     IdleAnglesChangedEventProxy other = obj as IdleAnglesChangedEventProxy ;
-    if ((((object)(other)) == null)) return result;
-    return this.swigCPtr.Handle == ((IdleAnglesChangedEventProxy )obj).swigCPtr.Handle;
+    if (other == null) return result;
+    return this.swigCPtr.Handle == other.swigCPtr.Handle;
   }
   public override int GetHashCode() {
     return (int)this.swigCPtr.Handle.ToInt64();
@@ -203,8 +203,8 @@ public class IGreenHighPowerLaserCalibrationProxy : global::Brimeto.Brasatec.Dri
     bool result = false;
     if (obj == null) return result;
     IGreenHighPowerLaserCalibrationProxy other = obj as IGreenHighPowerLaserCalibrationProxy ;
-    if ((((object)(other)) == null)) return result;
-    return this.swigCPtr.Handle == ((IGreenHighPowerLaserCalibrationProxy )obj).swigCPtr.Handle;
+    if (other == null) return result;
+    return this.swigCPtr.Handle == other.swigCPtr.Handle;
   }
   public override int GetHashCode() {
     return (int)this.swigCPtr.Handle.ToInt64();
@@ -256,8 +256,8 @@ public class IGreenHighPowerLaserCollimationErrorProxy : ICollimationErrorProxy 
     bool result = false;
     if (obj == null) return result;
     IGreenHighPowerLaserCollimationErrorProxy other = obj as IGreenHighPowerLaserCollimationErrorProxy ;
-    if ((((object)(other)) == null)) return result;
-    return this.swigCPtr.Handle == ((IGreenHighPowerLaserCollimationErrorProxy )obj).swigCPtr.Handle;
+    if (other == null) return result;
+    return this.swigCPtr.Handle == other.swigCPtr.Handle;
   }
   public override int GetHashCode() {
     return (int)this.swigCPtr.Handle.ToInt64();
@@ -294,8 +294,8 @@ public class IGreenHighPowerLaserTargetProxy : ITargetProxy {
     bool result = false;
     if (obj == null) return result;
     IGreenHighPowerLaserTargetProxy other = obj as IGreenHighPowerLaserTargetProxy ;
-    if ((((object)(other)) == null)) return result;
-    return this.swigCPtr.Handle == ((IGreenHighPowerLaserTargetProxy )obj).swigCPtr.Handle;
+    if (other == null) return result;
+    return this.swigCPtr.Handle == other.swigCPtr.Handle;
   }
   public override int GetHashCode() {
     return (int)this.swigCPtr.Handle.ToInt64();

@@ -69,7 +69,7 @@ public class IBrasatecIdleAnglesProxy : Brimeto.Brasatec.DriverProxy.Common.Wrap
   public override int GetHashCode() {
     // On 64-bit the pointer is cut to its low 32 bits, so different objects can share a hash,
     // while equal pointers always hash alike.
-    return (int)((System.IntPtr)swigCPtr.Handle).ToInt64();
+    return (int)swigCPtr.Handle.ToInt64();
   }
 
   public virtual void addIdleAnglesChangedListener(IIdleAnglesChangedListenerProxy listener) {

@@ -60,7 +60,7 @@ public class IBrasatecJoystickProxy : Brimeto.Brasatec.DriverProxy.Common.Wrappe
   /// alike.
   /// </summary>
   public override int GetHashCode() {
-    return (int)((System.IntPtr)swigCPtr.Handle).ToInt64();
+    return (int)swigCPtr.Handle.ToInt64();
   }
 
   public virtual void addTurningStateChangedListener(ITurningStateChangedListenerProxy listener) {

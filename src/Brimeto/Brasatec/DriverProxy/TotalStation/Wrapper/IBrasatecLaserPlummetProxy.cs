@@ -55,7 +55,7 @@ public class IBrasatecLaserPlummetProxy : Brimeto.Brasatec.DriverProxy.Common.Wr
   }
 
   public override int GetHashCode() {
-    return (int)((System.IntPtr)swigCPtr.Handle).ToInt64();
+    return (int)swigCPtr.Handle.ToInt64();
   }
 
   public virtual int getBrightness() {

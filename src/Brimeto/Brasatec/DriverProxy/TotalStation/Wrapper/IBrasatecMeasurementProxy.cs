@@ -58,7 +58,7 @@ public class IBrasatecMeasurementProxy : Brimeto.Brasatec.DriverProxy.Common.Wra
     else {
       // Two proxies are equal when they wrap the same native address, even if they are different
       // managed objects.
-      return ((long)((IBrasatecMeasurementProxy)obj).swigCPtr.Handle.ToInt64() == (long)swigCPtr.Handle.ToInt64());
+      return (((IBrasatecMeasurementProxy)obj).swigCPtr.Handle.ToInt64() == swigCPtr.Handle.ToInt64());
     }
   }
 

@@ -54,7 +54,7 @@ public class IBrasatecMultiTargetSearchProxy : Brimeto.Brasatec.DriverProxy.Comm
     else {
       // Equality compares native addresses, so two wrappers around the same search interface are
       // equal.
-      return ((long)((IBrasatecMultiTargetSearchProxy)obj).swigCPtr.Handle.ToInt64() == (long)swigCPtr.Handle.ToInt64());
+      return (((IBrasatecMultiTargetSearchProxy)obj).swigCPtr.Handle.ToInt64() == swigCPtr.Handle.ToInt64());
     }
   }
 

@@ -50,7 +50,7 @@ public class IBrasatecPpmCorrectionParameterProxy : Brimeto.Brasatec.DriverProxy
       return false;
     }
     else {
-      return ((long)((IBrasatecPpmCorrectionParameterProxy)obj).swigCPtr.Handle.ToInt64() == (long)swigCPtr.Handle.ToInt64());
+      return (((IBrasatecPpmCorrectionParameterProxy)obj).swigCPtr.Handle.ToInt64() == swigCPtr.Handle.ToInt64());
     }
   }
 

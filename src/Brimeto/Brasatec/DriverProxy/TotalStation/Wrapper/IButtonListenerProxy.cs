@@ -50,7 +50,7 @@ public class IButtonListenerProxy : IDisposable {
     IButtonListenerProxy other = obj as IButtonListenerProxy;
     if (other == null)
       return false;
-    return ((IButtonListenerProxy)obj).swigCPtr.Handle == swigCPtr.Handle;
+    return other.swigCPtr.Handle == swigCPtr.Handle;
   }
 
   public override int GetHashCode() {

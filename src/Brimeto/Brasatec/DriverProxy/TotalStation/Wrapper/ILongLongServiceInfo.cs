@@ -44,7 +44,7 @@ public class ILongLongServiceInfo : IServiceInfoProxy {
       return false;
     // Two wrappers are equal when they refer to the same native object, even if they are different
     // managed instances.
-    return ((ILongLongServiceInfo)obj).swigCPtr.Handle == swigCPtr.Handle;
+    return otherInfo.swigCPtr.Handle == swigCPtr.Handle;
   }
 
   public override int GetHashCode() {

@@ -60,7 +60,7 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
       
       // Equality is identity of the native pointer, so two wrappers around one native object
       // compare equal.
-      return this.swigCPtr.Handle == ((ISearchParameterProxy)o).swigCPtr.Handle;
+      return this.swigCPtr.Handle == o.swigCPtr.Handle;
     }
 
     public override int GetHashCode() {

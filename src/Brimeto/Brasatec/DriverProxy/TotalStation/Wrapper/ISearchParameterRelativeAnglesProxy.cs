@@ -56,7 +56,7 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
       {
       	// Compares derived pointers only, so a base-class wrapper never equals one of these even
       	// around the same object.
-      	return this.swigCPtr.Handle == ((ISearchParameterRelativeAnglesProxy)o).swigCPtr.Handle;
+      	return this.swigCPtr.Handle == o.swigCPtr.Handle;
       }
     }
 

@@ -48,7 +48,7 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
       }
       else
       {
-      	return this.swigCPtr.Handle == ((ISearchParameterViewProxy)o).swigCPtr.Handle;
+      	return this.swigCPtr.Handle == o.swigCPtr.Handle;
       }
     }
 

@@ -24,7 +24,7 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper
   
 	  internal static HandleRef GetHandleRef ( ITiltCompensatorCalibrationProxy obj )
 	  {
-		return ( (object)obj == null ) ? new HandleRef ( null, IntPtr.Zero) : obj.swigCPtr;
+		return ( obj == null ) ? new HandleRef ( null, IntPtr.Zero) : obj.swigCPtr;
 	  }
   
 	  ~ITiltCompensatorCalibrationProxy()
@@ -54,7 +54,7 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper
   
 	  public override bool Equals (object obj) {
 		ITiltCompensatorCalibrationProxy other = obj as ITiltCompensatorCalibrationProxy;
-		if ((object)other == null) return false;
+		if (other == null) return false;
 		return other.swigCPtr.Handle.ToInt64() == swigCPtr.Handle.ToInt64();
 	  }
   

@@ -112,7 +112,7 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper
 				return (int)GetCapacity();
 			}
 			set {
-				if (value < (long)(ulong)GetSize())
+				if (value < GetSize())
 					throw new global::System.ArgumentOutOfRangeException("Capacity");
 				Reserve((uint)value);
 			}

@@ -58,7 +58,7 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
     public override int GetHashCode() {
       // On 64-bit the pointer is truncated to its low 32 bits; equal pointers still hash equally,
       // which is all Equals requires.
-      return (int)((IntPtr)swigCPtr.Handle).ToInt64();
+      return (int)swigCPtr.Handle.ToInt64();
     }
 
     public TSObservationContainerProxy(IObservationVector observations) : this(BrasatecNativeBindings.CSharp_new_TSObservationContainerProxy__SWIG_0(IObservationVector.GetCPointer(observations)), true) {

@@ -73,7 +73,7 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper
 		{
 			// On 64-bit processes the pointer is truncated to its low 32 bits; equal pointers
 			// still give equal hashes.
-			return (int)((System.IntPtr)swigCPtr.Handle).ToInt64();
+			return (int)swigCPtr.Handle.ToInt64();
 		}
 
 		public TargetAimingParameterTypeProxy getTargetAimingParameterType()
@@ -163,7 +163,7 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper
 
 		public override int GetHashCode()
 		{
-			return (int)((System.IntPtr)swigCPtr.Handle).ToInt64();
+			return (int)swigCPtr.Handle.ToInt64();
 		}
 
 		public virtual TargetAimingParameterTypeProxy Type()
@@ -246,7 +246,7 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper
 
 		public override int GetHashCode()
 		{
-			return (int)((System.IntPtr)swigCPtr.Handle).ToInt64();
+			return (int)swigCPtr.Handle.ToInt64();
 		}
 
 		public virtual StatusLightTypeProxy getLightType()
@@ -394,7 +394,7 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper
 
 		public override int GetHashCode()
 		{
-			return (int)((System.IntPtr)swigCPtr.Handle).ToInt64();
+			return (int)swigCPtr.Handle.ToInt64();
 		}
 
 		public virtual void targetChanged(TargetChangedEventProxy arg0)

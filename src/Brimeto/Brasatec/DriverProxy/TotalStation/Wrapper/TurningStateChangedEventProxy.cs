@@ -49,7 +49,7 @@ public class TurningStateChangedEventProxy : IDisposable {
     }
 
     public override int GetHashCode() {
-      return (int)((IntPtr)swigCPtr.Handle).ToInt64();
+      return (int)swigCPtr.Handle.ToInt64();
     }
 
     /// <summary>
